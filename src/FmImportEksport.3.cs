@@ -65,6 +65,8 @@ namespace SelroTro.ImportEksport
             }
         }
 
+        private delegate void DodajTekstLbArtykuly(string info, bool nastepnaLinia);
+
         private void PowiadomLbArtykuly(string info, bool nastepnaLinia)
         {
             DodajTekstLbArtykuly delegat = new DodajTekstLbArtykuly(this.DodajTextLbArtykuly);
@@ -391,25 +393,25 @@ namespace SelroTro.ImportEksport
 
         private CSVFormat DajFormatArtykulu()
         {
-            string schema = this.DajSchematXml("DefinicjaArtykul.xml");
+            var schema = this.DajSchematXml("DefinicjaArtykul.xml");
             return new CSVFormat(schema);
         }
 
         private CSVFormat DajFormatKontrahenta()
         {
-            string schema = this.DajSchematXml("DefinicjaKontrahent.xml");
+            var schema = this.DajSchematXml("DefinicjaKontrahent.xml");
             return new CSVFormat(schema);
         }
 
         private CSVFormat DajFormatArtykulBaseLinker()
         {
-            string schema = this.DajSchematXml("DefinicjaArtykulBaseLinker.xml");
+            var schema = this.DajSchematXml("DefinicjaArtykulBaseLinker.xml");
             return new CSVFormat(schema);
         }
 
         private CSVFormat DajFormatArtybutowIKategorii()
         {
-            string schema = this.DajSchematXml("DefinicjaAtrybutyIKategorie.xml");
+            var schema = this.DajSchematXml("DefinicjaAtrybutyIKategorie.xml");
             return new CSVFormat(schema);
         }
 
@@ -461,6 +463,8 @@ namespace SelroTro.ImportEksport
                 wait.Zamknij();
             }
         }
+
+        private delegate void DodajTekstLbKontrahenci(string info, bool nastepnaLinia);
 
         public void PowiadomLbKontrahenci(string info, bool nastepnaLinia)
         {
@@ -752,7 +756,7 @@ namespace SelroTro.ImportEksport
                 return;
             }
 
-            string schema = this.DajSchematXml("DefinicjaGrupaRabatowa.xml");
+            var schema = this.DajSchematXml("DefinicjaGrupaRabatowa.xml");
             CSVFormat format = new CSVFormat(schema);
 
             if (format.SprawdzFormatCSV(this.tbSciezkaImportGrupyRabatowe.Text, 20, false, "GrupyRabatowe"))
@@ -789,7 +793,7 @@ namespace SelroTro.ImportEksport
             string strFilename = this.DajSciezkeZapisu("PBImportGrupRabatowych.csv");
             if (strFilename != "")
             {
-                string schema = this.DajSchematXml("DefinicjaGrupaRabatowa.xml");
+                var schema = this.DajSchematXml("DefinicjaGrupaRabatowa.xml");
                 CSVFormat format = new CSVFormat(schema);
                 // Only the header row is written to this template, not field descriptions as for
                 // articles and business partners.
@@ -804,6 +808,8 @@ namespace SelroTro.ImportEksport
                 }
             }
         }
+
+        private delegate void DodajTekstLbMagazyn(string info, bool nastepnaLinia);
 
         public void PowiadomLbMagazyn(string info, bool nastepnaLinia)
         {

@@ -11,13 +11,6 @@ using Newtonsoft.Json;
 using SelroTro.Komponenty;
 using SelroTro.Ogolne;
 using SelroTro.ObiektyDanych;
-using SelroTro.MotoDB.Logistics.Documents;
-using SelroTro.ImportEksport.Nomenklatura;
-using SelroTro.ImportEksport.BaseLinker;
-using Models = SelroTro.MotoDB.Models;
-using SelroTro.MotoDB.Logistics;
-using SelroTro.MotoDB.Configuration;
-using SelroTro.ImportEksport.CdnOptima;
 using SelroTro.Utils;
 
 namespace SelroTro.ImportEksport
@@ -151,6 +144,8 @@ namespace SelroTro.ImportEksport
         }
 
         #region Import zamienników
+
+        private delegate void DodajTekstLbZamienniki(string info, bool nastepnaLinia);
 
         /// <summary>
         /// Called from the BackgroundWorker thread. Invoke marshals the list box update to the UI
@@ -477,7 +472,7 @@ namespace SelroTro.ImportEksport
             bwZamienniki.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwZamienniki_RunWorkerCompleted);
             bwZamienniki.RunWorkerAsync();
 
-            btImportZamienniki.Enabled = true;
+            btPrzerwijZamienniki.Enabled = true;
             // The panel stays disabled until RunWorkerCompleted enables it again. This blocks
             // starting a second import or editing inputs mid-run.
             panel13.Enabled = false;
@@ -619,7 +614,7 @@ namespace SelroTro.ImportEksport
             // profi_auto travels as the worker argument and is read back in DoWork as e.Argument.
             bwCenySpec.RunWorkerAsync(profi_auto);
 
-            btImportCenySpec.Enabled = true;
+            btPrzerwijCenySpec.Enabled = true;
             panel18.Enabled = false;
         }
 
@@ -726,6 +721,8 @@ namespace SelroTro.ImportEksport
         {
             PowiadomLbCenySpec(info, true);
         }
+        private delegate void DodajTekstLbCenySpec(string info, bool nastepnaLinia);
+
         /// <summary>
         /// Same marshalling as for the replacement-link list: the worker waits on Invoke until the
         /// UI thread has added the line.

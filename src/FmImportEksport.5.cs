@@ -9,11 +9,8 @@ using System.Linq;
 using SelroTro.Zwrotnica;
 using OnlineSuppliers.API;
 using PBR.Integrations.BaseLinker.Common.Entities;
-using PBR.Articles.AttributesAndCategories.Extenders.Articles.HelperClasses;
 using PBR.Integrations.BaseLinker.Common;
 using SelroTro.MotoDB.Dtos;
-using PBR.Integrations.BaseLinker.Common.Helpers;
-using SelroTro.MotoDB.CustomModels;
 
 
 namespace SelroTro.ImportEksport
@@ -180,10 +177,18 @@ namespace SelroTro.ImportEksport
             bwLokalizacje.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwLokalizacje_RunWorkerCompleted);
             bwLokalizacje.RunWorkerAsync();
 
-            // The import button stays enabled during the run. A second click is caught only by the
-            // IsBusy check above.
-            btLokImport.Enabled = true;
+            // The abort button is usable while the worker runs; RunWorkerCompleted disables it again.
+            btPrzerwijLok.Enabled = true;
             panel19.Enabled = false;
+        }
+
+        private void btPrzerwijLok_Click(object sender, EventArgs e)
+        {
+            if (bwLokalizacje.IsBusy)
+            {
+                bwLokalizacje.CancelAsync();
+                PowiadomLbLokalizacje(" Czekaj, trwa anulowanie importu lokalizacji ....");
+            }
         }
 
         private void bwLokalizacje_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -403,7 +408,7 @@ namespace SelroTro.ImportEksport
             bwDostawcyAlternatywni.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwDostawcyAlternatywni_RunWorkerCompleted);
             bwDostawcyAlternatywni.RunWorkerAsync();
 
-            btImportDostawcyAlternatywni.Enabled = true;
+            btDostawcyAlternatywniPrzerwij.Enabled = true;
             panel22.Enabled = false;
         }
 
@@ -788,7 +793,7 @@ namespace SelroTro.ImportEksport
             bwDodatkoweNumery.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwDodatkoweNumery_RunWorkerCompleted);
             bwDodatkoweNumery.RunWorkerAsync();
 
-            btImportDodatkoweNumery.Enabled = true;
+            btPrzerwijDodatkoweNumery.Enabled = true;
             panel26.Enabled = false;
         }
 
@@ -805,6 +810,8 @@ namespace SelroTro.ImportEksport
         {
             PowiadomLbDodatkoweNumery(info, true);
         }
+        private delegate void DodajTekstLbDodatkoweNumery(string info, bool nastepnaLinia);
+
         private void PowiadomLbDodatkoweNumery(string info, bool nastepnaLinia)
         {
             DodajTekstLbDodatkoweNumery del = DodajTextLbDodatkoweNumery;

@@ -347,6 +347,8 @@ namespace SelroTro.ImportEksport
             }
         }
 
+        private delegate void AddTextExportPBR2(string info, bool nextLine);
+
         private void NotifyLbExportPBR2(string info, bool nextLine)
         {
             // Invoke runs the update on the UI thread and blocks the worker until the list box has

@@ -592,6 +592,7 @@ namespace SelroTro.ImportEksport
             this.btPrzerwijLok.TabIndex = 13;
             this.btPrzerwijLok.Text = "Przerwij";
             this.btPrzerwijLok.UseVisualStyleBackColor = true;
+            this.btPrzerwijLok.Click += new System.EventHandler(this.btPrzerwijLok_Click);
             // panel19
             this.panel19.Controls.Add(this.btnEksportLokalizacji);
             this.panel19.Controls.Add(this.edLokPlik);
