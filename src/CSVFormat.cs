@@ -255,7 +255,7 @@ namespace SelroTro.ImportEksport
         private string SprawdzPole(Pole pole, ref string wartosc)
         {
             if (wartosc == "")
-                return pole.Wymagane || pole.Klucz ? "pole wymagane" : null;
+                return pole.Wymagane ? "pole wymagane" : null;
             if (wartosc.Contains("|"))
                 return "niedozwolony znak '|'";
             List<string> dozwolone;

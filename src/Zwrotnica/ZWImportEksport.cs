@@ -46,13 +46,17 @@ namespace SelroTro.Zwrotnica
             return parametry;
         }
 
+        /// <summary>
+        /// Wstawia wiersz z niepustych pól rekordu (puste dostają wartość domyślną kolumny).
+        /// </summary>
         private static int Wstaw(MySqlConnection polaczenie, string tabela, string[] polaUp, string[] polaTyp, string[] wartosci, string dodatkowaKolumna, object dodatkowaWartosc)
         {
             List<object> parametry = ParametryPol(polaTyp, wartosci);
             parametry.Add("@dodatkowa");
             parametry.Add(dodatkowaWartosc);
-            string sql = string.Format("INSERT INTO {0} ({1}, {2}) VALUES ({3}, @dodatkowa)", tabela, string.Join(", ", polaUp), dodatkowaKolumna,
-                string.Join(", ", Enumerable.Range(0, polaUp.Length).Select(i => "@p" + i)));
+            int[] niepuste = Enumerable.Range(0, polaUp.Length).Where(i => wartosci[i] != "").ToArray();
+            string sql = string.Format("INSERT INTO {0} ({1}{2}) VALUES ({3}@dodatkowa)", tabela, string.Concat(niepuste.Select(i => polaUp[i] + ", ")), dodatkowaKolumna,
+                string.Concat(niepuste.Select(i => "@p" + i + ", ")));
             return ZWBaza.Wykonaj(polaczenie, sql, parametry.ToArray());
         }
 
