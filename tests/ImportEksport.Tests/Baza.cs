@@ -73,12 +73,26 @@ namespace ImportEksport.Tests
         /// </summary>
         public static List<string> Kliknij(FmImportEksport okno, string przycisk, string lista, string koniec)
         {
-            Pole<Button>(okno, przycisk).PerformClick();
+            Klik(okno, przycisk);
             ListBox lb = Pole<ListBox>(okno, lista);
             DateTime limit = DateTime.Now.AddSeconds(60);
             while (!lb.Items.Cast<string>().Any(l => l.StartsWith(koniec)) && DateTime.Now < limit)
                 Application.DoEvents();
             return lb.Items.Cast<string>().ToList();
+        }
+
+        /// <summary>
+        /// Wybiera zakładkę przycisku (na ukrytej zakładce PerformClick nic nie robi) i klika go.
+        /// </summary>
+        public static void Klik(FmImportEksport okno, string przycisk)
+        {
+            Button bt = Pole<Button>(okno, przycisk);
+            Control strona = bt;
+            while (!(strona is TabPage))
+                strona = strona.Parent;
+            Pole<TabControl>(okno, "tcImportExport").SelectedTab = (TabPage)strona;
+            Application.DoEvents();
+            bt.PerformClick();
         }
 
         public static object Wartosc(string sql, params object[] parametry)
