@@ -59,7 +59,7 @@ namespace ImportEksport.Tests
         /// <summary>
         /// Wpisuje ścieżkę pliku o podanych liniach w pole tekstowe zakładki.
         /// </summary>
-        public static string Plik(FmImportEksport okno, string poleSciezki, params string[] linie)
+        public static string Plik(Control okno, string poleSciezki, params string[] linie)
         {
             Directory.CreateDirectory(Katalog);
             string sciezka = Path.Combine(Katalog, poleSciezki + ".csv");
@@ -69,11 +69,12 @@ namespace ImportEksport.Tests
         }
 
         /// <summary>
-        /// Klika przycisk i pompuje komunikaty, aż lista zawiera linię zaczynającą się od koniec.
+        /// Klika przycisk (null: żaden) i pompuje komunikaty, aż lista zawiera linię zaczynającą się od koniec.
         /// </summary>
         public static List<string> Kliknij(FmImportEksport okno, string przycisk, string lista, string koniec)
         {
-            Klik(okno, przycisk);
+            if (przycisk != null)
+                Klik(okno, przycisk);
             ListBox lb = Pole<ListBox>(okno, lista);
             DateTime limit = DateTime.Now.AddSeconds(60);
             while (!lb.Items.Cast<string>().Any(l => l.StartsWith(koniec)) && DateTime.Now < limit)
