@@ -85,7 +85,7 @@ namespace ImportEksport.Tests
                 Assert.Equal(19.99m, Wartosc("SELECT CENA FROM CENY_SPECJALNE WHERE KONTR_ID = 2 AND ART_ID = 1"));
 
                 Kliknij(okno, "btImportPA", "lbCenySpecjalne", "Koniec importu");
-                Assert.Equal(2, Convert.ToInt32(Wartosc("SELECT COUNT(*) FROM CENY_SPECJALNE WHERE KONTR_ID IS NULL")));
+                Assert.Equal(2, Convert.ToInt32(Wartosc("SELECT COUNT(*) FROM CENY_SPECJALNE WHERE KONTR_ID IS NULL AND DATA_OD = '2026-01-01'")));
 
                 Kliknij(okno, "btUsunCenySpecjalne", "lbCenySpecjalne", "Usunięto ceny specjalne");
                 Assert.Equal(0, Convert.ToInt32(Wartosc("SELECT COUNT(*) FROM CENY_SPECJALNE WHERE KONTR_ID IS NOT NULL")));
@@ -119,7 +119,8 @@ namespace ImportEksport.Tests
                 Plik(okno, sciezka, "Prefiks;Indeks;Cena", "BOS;0986;1");
                 Klik(okno, import);
                 Assert.True(Pole<Button>(okno, przerwij).Enabled);
-                List<string> log = Kliknij(okno, przerwij, lista, "Koniec importu");
+                Pole<Button>(okno, przerwij).PerformClick();
+                List<string> log = Kliknij(okno, null, lista, "Koniec importu");
                 Assert.Contains(log, l => l.StartsWith(" Czekaj, trwa anulowanie importu"));
                 Assert.DoesNotContain(log, l => l.StartsWith("Początek importu"));
                 Assert.False(Pole<Button>(okno, przerwij).Enabled);
