@@ -36,6 +36,7 @@ namespace ImportEksport.Tests
             }
             CLOgolne.PolaczenieBazy = "Server=127.0.0.1;Port=3307;Database=importeksport_test;User ID=root;CharacterSet=utf8mb4";
             CLOgolne.SciezkaImportEksport = Katalog;
+            Directory.CreateDirectory(Katalog);
             CLOgolne.AktualnieWybranaFilia = 1;
         }
 
@@ -61,7 +62,6 @@ namespace ImportEksport.Tests
         /// </summary>
         public static string Plik(Control okno, string poleSciezki, params string[] linie)
         {
-            Directory.CreateDirectory(Katalog);
             string sciezka = Path.Combine(Katalog, poleSciezki + ".csv");
             File.WriteAllLines(sciezka, linie);
             Pole<TextBox>(okno, poleSciezki).Text = sciezka;

@@ -22,7 +22,6 @@ namespace ImportEksport.Tests
 
         private static string[] Eksport(FmImportEksport okno, string przycisk, string plik)
         {
-            Directory.CreateDirectory(Katalog);
             foreach (string stary in Directory.GetFiles(Katalog, plik + "_*.csv"))
                 File.Delete(stary);
             Klik(okno, przycisk);

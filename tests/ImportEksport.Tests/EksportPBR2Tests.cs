@@ -18,7 +18,6 @@ namespace ImportEksport.Tests
             Pole<TabControl>(okno, "tcImportExport").SelectedTab = Pole<TabPage>(okno, "pageEksportPBR2");
             Pole<ComboBox>(okno, "cbExportOptionsPBR2").SelectedValue = (int)opcja;
             przygotuj?.Invoke();
-            Directory.CreateDirectory(Katalog);
             File.Delete(Path.Combine(Katalog, plik));
             Pole<RichTextBox>(okno, "rtbExportPBR2Path").Text = Katalog;
             List<string> log = Kliknij(okno, "btExport", "lbExportPBR2", "Godzina zakończenia");
