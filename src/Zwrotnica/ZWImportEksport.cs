@@ -80,6 +80,25 @@ namespace SelroTro.Zwrotnica
             return ZWBaza.Wykonaj(polaczenie, string.Format("UPDATE {0} SET {1} WHERE {2}", tabela, string.Join(", ", ustaw), string.Join(" AND ", warunek)), parametry.ToArray());
         }
 
+        /// <summary>
+        /// Wykonuje akcję dla każdego rekordu (wartości pól) na jednym połączeniu; akcja zwraca
+        /// komunikat odrzucenia rekordu albo null.
+        /// </summary>
+        private static string[] DlaRekordow(string[] rekordy, Func<MySqlConnection, string[], string> akcja)
+        {
+            List<string> bledy = new List<string>();
+            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            {
+                foreach (string rekord in rekordy)
+                {
+                    string blad = akcja(polaczenie, rekord.Split('|'));
+                    if (blad != null)
+                        bledy.Add(blad);
+                }
+            }
+            return bledy.ToArray();
+        }
+
         private static int ZwrocArtId(MySqlConnection polaczenie, string prefiks, string indeks)
         {
             object artId = ZWBaza.Wartosc(polaczenie, "SELECT ART_ID FROM ARTYKUL WHERE PREFIKS = @p AND INDEKS = @i", "@p", prefiks, "@i", indeks);
@@ -301,22 +320,17 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportGrupRabatowych(string[] rekordy, bool nadpisz, int uzytId)
         {
-            List<string> bledy = new List<string>();
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] wartosci = rekord.Split('|');
-                    object rabat = WartoscPola("rzeczywista", wartosci[1]);
-                    if (ZWBaza.Wartosc(polaczenie, "SELECT 1 FROM GRUPY_RABATOWE WHERE NAZWA = @n", "@n", wartosci[0]) == null)
-                        ZWBaza.Wykonaj(polaczenie, "INSERT INTO GRUPY_RABATOWE (NAZWA, RABAT) VALUES (@n, @r)", "@n", wartosci[0], "@r", rabat);
-                    else if (nadpisz)
-                        ZWBaza.Wykonaj(polaczenie, "UPDATE GRUPY_RABATOWE SET RABAT = @r WHERE NAZWA = @n", "@n", wartosci[0], "@r", rabat);
-                    else
-                        bledy.Add("Grupa rabatowa " + wartosci[0] + " już istnieje");
-                }
-            }
-            return bledy.ToArray();
+                object[] parametry = { "@n", w[0], "@r", WartoscPola("rzeczywista", w[1]) };
+                if (ZWBaza.Wartosc(polaczenie, "SELECT 1 FROM GRUPY_RABATOWE WHERE NAZWA = @n", parametry) == null)
+                    ZWBaza.Wykonaj(polaczenie, "INSERT INTO GRUPY_RABATOWE (NAZWA, RABAT) VALUES (@n, @r)", parametry);
+                else if (nadpisz)
+                    ZWBaza.Wykonaj(polaczenie, "UPDATE GRUPY_RABATOWE SET RABAT = @r WHERE NAZWA = @n", parametry);
+                else
+                    return "Grupa rabatowa " + w[0] + " już istnieje";
+                return null;
+            });
         }
 
         /// <summary>
@@ -325,29 +339,21 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] AktualizacjaMagazynu(string[] polaUp, string[] polaTyp, string[] rekordy, int nrMagazynu, int uzytId)
         {
-            List<string> bledy = new List<string>();
             string[] kolumny = polaUp.Skip(2).ToArray();
             string[] typy = polaTyp.Skip(2).ToArray();
             string sql = string.Format("INSERT INTO MAGAZYN (ART_ID, NR_MAGAZYNU{0}) VALUES (@art, @mag{1}) ON DUPLICATE KEY UPDATE {2}",
                 string.Concat(kolumny.Select(k => ", " + k)), string.Concat(kolumny.Select((k, i) => ", @p" + i)),
                 kolumny.Length == 0 ? "NR_MAGAZYNU = NR_MAGAZYNU" : string.Join(", ", kolumny.Select(k => k + " = VALUES(" + k + ")")));
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] wartosci = rekord.Split('|');
-                    int artId = ZwrocArtId(polaczenie, wartosci[0], wartosci[1]);
-                    if (artId == 0)
-                    {
-                        bledy.Add(wartosci[0] + ";" + wartosci[1] + ";Nie znaleziono artykułu");
-                        continue;
-                    }
-                    List<object> parametry = ParametryPol(typy, wartosci.Skip(2).ToArray());
-                    parametry.AddRange(new object[] { "@art", artId, "@mag", nrMagazynu });
-                    ZWBaza.Wykonaj(polaczenie, sql, parametry.ToArray());
-                }
-            }
-            return bledy.ToArray();
+                int artId = ZwrocArtId(polaczenie, w[0], w[1]);
+                if (artId == 0)
+                    return w[0] + ";" + w[1] + ";Nie znaleziono artykułu";
+                List<object> parametry = ParametryPol(typy, w.Skip(2).ToArray());
+                parametry.AddRange(new object[] { "@art", artId, "@mag", nrMagazynu });
+                ZWBaza.Wykonaj(polaczenie, sql, parametry.ToArray());
+                return null;
+            });
         }
 
         /// <summary>
@@ -356,35 +362,22 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportZamiennikow_PrefiksIndeks(string[] rekordy)
         {
-            List<string> bledy = new List<string>();
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] w = rekord.Split('|');
-                    int artId = ZwrocArtId(polaczenie, w[0], w[1]), zamId = ZwrocArtId(polaczenie, w[2], w[3]);
-                    if (artId == 0 || zamId == 0)
-                    {
-                        bledy.Add(string.Format("Nie znaleziono artykułu {0}", artId == 0 ? w[0] + " " + w[1] : w[2] + " " + w[3]));
-                        continue;
-                    }
-                    string typ = w[4].Trim().ToLower();
-                    const string usun = "DELETE FROM ZAMIENNIKI WHERE (ART_ID = @a AND ART_ID_ZAM = @z) OR (ART_ID = @z AND ART_ID_ZAM = @a AND TYP = 2)";
-                    const string zapisz = "REPLACE INTO ZAMIENNIKI (ART_ID, ART_ID_ZAM, TYP) VALUES (@a, @z, @t)";
-                    if (typ == "" || typ == "null")
-                        ZWBaza.Wykonaj(polaczenie, usun, "@a", artId, "@z", zamId);
-                    else if (typ == "1" || typ == "2")
-                    {
-                        ZWBaza.Wykonaj(polaczenie, usun, "@a", artId, "@z", zamId);
-                        ZWBaza.Wykonaj(polaczenie, zapisz, "@a", artId, "@z", zamId, "@t", int.Parse(typ));
-                        if (typ == "2")
-                            ZWBaza.Wykonaj(polaczenie, zapisz, "@a", zamId, "@z", artId, "@t", 2);
-                    }
-                    else
-                        bledy.Add(string.Format("{0} {1}: nieznany typ powiązania '{2}'", w[0], w[1], w[4]));
-                }
-            }
-            return bledy.ToArray();
+                int artId = ZwrocArtId(polaczenie, w[0], w[1]), zamId = ZwrocArtId(polaczenie, w[2], w[3]);
+                if (artId == 0 || zamId == 0)
+                    return string.Format("Nie znaleziono artykułu {0}", artId == 0 ? w[0] + " " + w[1] : w[2] + " " + w[3]);
+                string typ = w[4].Trim().ToLower();
+                if (typ != "" && typ != "null" && typ != "1" && typ != "2")
+                    return string.Format("{0} {1}: nieznany typ powiązania '{2}'", w[0], w[1], w[4]);
+                ZWBaza.Wykonaj(polaczenie, "DELETE FROM ZAMIENNIKI WHERE (ART_ID = @a AND ART_ID_ZAM = @z) OR (ART_ID = @z AND ART_ID_ZAM = @a AND TYP = 2)", "@a", artId, "@z", zamId);
+                const string zapisz = "INSERT INTO ZAMIENNIKI (ART_ID, ART_ID_ZAM, TYP) VALUES (@a, @z, @t) ON DUPLICATE KEY UPDATE TYP = @t";
+                if (typ == "1" || typ == "2")
+                    ZWBaza.Wykonaj(polaczenie, zapisz, "@a", artId, "@z", zamId, "@t", int.Parse(typ));
+                if (typ == "2")
+                    ZWBaza.Wykonaj(polaczenie, zapisz, "@a", zamId, "@z", artId, "@t", 2);
+                return null;
+            });
         }
 
         /// <summary>
@@ -393,22 +386,16 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportZamiennikow_NumeryOE(string[] rekordy)
         {
-            List<string> bledy = new List<string>();
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] w = rekord.Split('|');
-                    int artId = ZwrocArtId(polaczenie, w[0], w[1]);
-                    if (artId == 0)
-                        bledy.Add(string.Format("Nie znaleziono artykułu {0} {1}", w[0], w[1]));
-                    else if (w[3].Trim() == "1")
-                        ZWBaza.Wykonaj(polaczenie, "DELETE FROM NUMERY_OE WHERE ART_ID = @a AND NUMER_OE = @n", "@a", artId, "@n", w[2]);
-                    else
-                        ZWBaza.Wykonaj(polaczenie, "REPLACE INTO NUMERY_OE (ART_ID, NUMER_OE) VALUES (@a, @n)", "@a", artId, "@n", w[2]);
-                }
-            }
-            return bledy.ToArray();
+                int artId = ZwrocArtId(polaczenie, w[0], w[1]);
+                if (artId == 0)
+                    return string.Format("Nie znaleziono artykułu {0} {1}", w[0], w[1]);
+                ZWBaza.Wykonaj(polaczenie, w[3].Trim() == "1"
+                    ? "DELETE FROM NUMERY_OE WHERE ART_ID = @a AND NUMER_OE = @n"
+                    : "REPLACE INTO NUMERY_OE (ART_ID, NUMER_OE) VALUES (@a, @n)", "@a", artId, "@n", w[2]);
+                return null;
+            });
         }
 
         public DataTable EksportZamiennikow()
@@ -425,28 +412,20 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportCenSpecjalnych(string[] rekordy, int[] kontrIds, DateTime od, DateTime doDnia, bool profiAuto)
         {
-            List<string> bledy = new List<string>();
             object[] kontrahenci = profiAuto ? new object[] { null } : kontrIds.Cast<object>().ToArray();
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
+                int artId = ZwrocArtId(polaczenie, w[0], w[1]);
+                if (artId == 0)
+                    return string.Format("Nie znaleziono artykułu {0} {1}", w[0], w[1]);
+                foreach (object kontrId in kontrahenci)
                 {
-                    string[] w = rekord.Split('|');
-                    int artId = ZwrocArtId(polaczenie, w[0], w[1]);
-                    if (artId == 0)
-                    {
-                        bledy.Add(string.Format("Nie znaleziono artykułu {0} {1}", w[0], w[1]));
-                        continue;
-                    }
-                    foreach (object kontrId in kontrahenci)
-                    {
-                        object[] parametry = { "@k", kontrId, "@a", artId, "@od", od.Date, "@do", doDnia.Date, "@c", WartoscPola("rzeczywista", w[2]) };
-                        ZWBaza.Wykonaj(polaczenie, "DELETE FROM CENY_SPECJALNE WHERE KONTR_ID <=> @k AND ART_ID = @a AND DATA_OD = @od AND DATA_DO = @do", parametry);
-                        ZWBaza.Wykonaj(polaczenie, "INSERT INTO CENY_SPECJALNE (KONTR_ID, ART_ID, CENA, DATA_OD, DATA_DO) VALUES (@k, @a, @c, @od, @do)", parametry);
-                    }
+                    object[] parametry = { "@k", kontrId, "@a", artId, "@od", od.Date, "@do", doDnia.Date, "@c", WartoscPola("rzeczywista", w[2]) };
+                    ZWBaza.Wykonaj(polaczenie, "DELETE FROM CENY_SPECJALNE WHERE KONTR_ID <=> @k AND ART_ID = @a AND DATA_OD = @od AND DATA_DO = @do", parametry);
+                    ZWBaza.Wykonaj(polaczenie, "INSERT INTO CENY_SPECJALNE (KONTR_ID, ART_ID, CENA, DATA_OD, DATA_DO) VALUES (@k, @a, @c, @od, @do)", parametry);
                 }
-            }
-            return bledy.ToArray();
+                return null;
+            });
         }
 
         public bool UsunCenySpecjalne(int[] kontrIds)
@@ -482,21 +461,15 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportLokalizacji(string[] rekordy, int nrMagazynu, int uzytId)
         {
-            List<string> bledy = new List<string>();
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] w = rekord.Split('|');
-                    int artId = ZwrocArtId(polaczenie, w[0], w[1]);
-                    if (artId == 0)
-                        bledy.Add(string.Format("Nie znaleziono artykułu {0} {1}", w[0], w[1]));
-                    else
-                        ZWBaza.Wykonaj(polaczenie, "INSERT INTO MAGAZYN (ART_ID, NR_MAGAZYNU, LOK_ID) VALUES (@a, @m, @l) ON DUPLICATE KEY UPDATE LOK_ID = @l",
-                            "@a", artId, "@m", nrMagazynu, "@l", WartoscPola("calkowita", w[2]));
-                }
-            }
-            return bledy.ToArray();
+                int artId = ZwrocArtId(polaczenie, w[0], w[1]);
+                if (artId == 0)
+                    return string.Format("Nie znaleziono artykułu {0} {1}", w[0], w[1]);
+                ZWBaza.Wykonaj(polaczenie, "INSERT INTO MAGAZYN (ART_ID, NR_MAGAZYNU, LOK_ID) VALUES (@a, @m, @l) ON DUPLICATE KEY UPDATE LOK_ID = @l",
+                    "@a", artId, "@m", nrMagazynu, "@l", WartoscPola("calkowita", w[2]));
+                return null;
+            });
         }
 
         /// <summary>
