@@ -8,7 +8,6 @@ namespace SelroTro.ObiektyDanych
 {
     public class CLArtykul
     {
-        public int ArtId { get; private set; }
         public string PrefiksIndeks { get; private set; }
 
         /// <summary>
@@ -20,7 +19,7 @@ namespace SelroTro.ObiektyDanych
             DataTable dt = ZWBaza.Tabela("SELECT PREFIKS, INDEKS FROM ARTYKUL WHERE ART_ID = @art", "@art", artId);
             if (dt.Rows.Count == 0)
                 return null;
-            return new CLArtykul { ArtId = artId, PrefiksIndeks = dt.Rows[0]["PREFIKS"] + " " + dt.Rows[0]["INDEKS"] };
+            return new CLArtykul { PrefiksIndeks = dt.Rows[0]["PREFIKS"] + " " + dt.Rows[0]["INDEKS"] };
         }
 
         /// <summary>

@@ -21,14 +21,13 @@ namespace SelroTro.ObiektyDanych
 
     public class SposobPlatnosci
     {
-        public int Nr { get; private set; }
         public string Nazwa { get; private set; }
 
         public static Dictionary<int, SposobPlatnosci> ZwrocSposobPlatnosci()
         {
             Dictionary<int, SposobPlatnosci> wynik = new Dictionary<int, SposobPlatnosci>();
             foreach (KeyValuePair<int, string> kv in Slownik.Wczytaj("SELECT NR_SPOSOBU_PLATNOSCI, NAZWA FROM SPOSOBY_PLATNOSCI"))
-                wynik[kv.Key] = new SposobPlatnosci { Nr = kv.Key, Nazwa = kv.Value };
+                wynik[kv.Key] = new SposobPlatnosci { Nazwa = kv.Value };
             return wynik;
         }
     }

@@ -6,6 +6,5 @@ namespace OnlineSuppliers.API
     public class OnlineSupplier
     {
         public int kontr_id { get; set; }
-        public string skrot { get; set; }
     }
 }

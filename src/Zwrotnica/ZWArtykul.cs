@@ -69,7 +69,7 @@ namespace SelroTro.Zwrotnica
         public OnlineSupplier GetSupplierByAbbreviation(string skrot)
         {
             object kontrId = ZWBaza.Wartosc("SELECT KONTR_ID FROM KONTRAHENT WHERE SKROT = @s AND DOSTAWCA_ALTERNATYWNY = 'T'", "@s", skrot);
-            return kontrId == null ? null : new OnlineSupplier { kontr_id = Convert.ToInt32(kontrId), skrot = skrot };
+            return kontrId == null ? null : new OnlineSupplier { kontr_id = Convert.ToInt32(kontrId) };
         }
     }
 

@@ -82,16 +82,26 @@ namespace SelroTro.Zwrotnica
 
         /// <summary>
         /// Wykonuje akcję dla każdego rekordu (wartości pól) na jednym połączeniu; akcja zwraca
-        /// komunikat odrzucenia rekordu albo null.
+        /// komunikat odrzucenia rekordu albo null. Z podanym klucz błąd bazy odrzuca tylko rekord,
+        /// z komunikatem "klucz;błąd".
         /// </summary>
-        private static string[] DlaRekordow(string[] rekordy, Func<MySqlConnection, string[], string> akcja)
+        private static string[] DlaRekordow(string[] rekordy, Func<MySqlConnection, string[], string> akcja, Func<string[], string> klucz = null)
         {
             List<string> bledy = new List<string>();
             using (MySqlConnection polaczenie = ZWBaza.Polacz())
             {
                 foreach (string rekord in rekordy)
                 {
-                    string blad = akcja(polaczenie, rekord.Split('|'));
+                    string[] wartosci = rekord.Split('|');
+                    string blad;
+                    try
+                    {
+                        blad = akcja(polaczenie, wartosci);
+                    }
+                    catch (MySqlException exc) when (klucz != null)
+                    {
+                        blad = klucz(wartosci) + ";" + exc.Message;
+                    }
                     if (blad != null)
                         bledy.Add(blad);
                 }
@@ -193,30 +203,18 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportArtykulow(string[] polaUp, string[] polaTyp, string[] rekordy, bool nadpisz, int uzytId, string[] oryginalne)
         {
-            List<string> bledy = new List<string>();
             int iPrefiks = Array.IndexOf(polaUp, "PREFIKS"), iIndeks = Array.IndexOf(polaUp, "INDEKS");
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            Func<string[], string> klucz = w => w[iPrefiks] + ";" + w[iIndeks];
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] wartosci = rekord.Split('|');
-                    string prefiks = wartosci[iPrefiks], indeks = wartosci[iIndeks];
-                    try
-                    {
-                        if (ZwrocArtId(polaczenie, prefiks, indeks) == 0)
-                            Wstaw(polaczenie, "ARTYKUL", polaUp, polaTyp, wartosci, "UZYT_ID", uzytId);
-                        else if (nadpisz)
-                            Aktualizuj(polaczenie, "ARTYKUL", polaUp, polaTyp, wartosci, "PREFIKS", "INDEKS");
-                        else
-                            bledy.Add(prefiks + ";" + indeks + ";Artykuł już istnieje");
-                    }
-                    catch (MySqlException exc)
-                    {
-                        bledy.Add(prefiks + ";" + indeks + ";" + exc.Message);
-                    }
-                }
-            }
-            return bledy.ToArray();
+                if (ZwrocArtId(polaczenie, w[iPrefiks], w[iIndeks]) == 0)
+                    Wstaw(polaczenie, "ARTYKUL", polaUp, polaTyp, w, "UZYT_ID", uzytId);
+                else if (nadpisz)
+                    Aktualizuj(polaczenie, "ARTYKUL", polaUp, polaTyp, w, "PREFIKS", "INDEKS");
+                else
+                    return klucz(w) + ";Artykuł już istnieje";
+                return null;
+            }, klucz);
         }
 
         /// <summary>
@@ -224,26 +222,12 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] AktualizacjaArtykulow(string[] polaUp, string[] polaTyp, string[] rekordy, int uzytId, string[] oryginalne, int filia)
         {
-            List<string> bledy = new List<string>();
             int iPrefiks = Array.IndexOf(polaUp, "PREFIKS"), iIndeks = Array.IndexOf(polaUp, "INDEKS");
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
-            {
-                foreach (string rekord in rekordy)
-                {
-                    string[] wartosci = rekord.Split('|');
-                    try
-                    {
-                        if (Aktualizuj(polaczenie, "ARTYKUL", polaUp, polaTyp, wartosci, "PREFIKS", "INDEKS") == 0
-                            && ZwrocArtId(polaczenie, wartosci[iPrefiks], wartosci[iIndeks]) == 0)
-                            bledy.Add(wartosci[iPrefiks] + ";" + wartosci[iIndeks] + ";Nie znaleziono artykułu");
-                    }
-                    catch (MySqlException exc)
-                    {
-                        bledy.Add(wartosci[iPrefiks] + ";" + wartosci[iIndeks] + ";" + exc.Message);
-                    }
-                }
-            }
-            return bledy.ToArray();
+            Func<string[], string> klucz = w => w[iPrefiks] + ";" + w[iIndeks];
+            return DlaRekordow(rekordy, (polaczenie, w) =>
+                Aktualizuj(polaczenie, "ARTYKUL", polaUp, polaTyp, w, "PREFIKS", "INDEKS") == 0 && ZwrocArtId(polaczenie, w[iPrefiks], w[iIndeks]) == 0
+                    ? klucz(w) + ";Nie znaleziono artykułu"
+                    : null, klucz);
         }
 
         /// <summary>
@@ -256,30 +240,17 @@ namespace SelroTro.Zwrotnica
 
         public string[] ImportKontrahentow(string[] polaUp, string[] polaTyp, string[] rekordy, bool nadpisz, int uzytId)
         {
-            List<string> bledy = new List<string>();
             int iSkrot = Array.IndexOf(polaUp, "SKROT");
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
+            return DlaRekordow(rekordy, (polaczenie, w) =>
             {
-                foreach (string rekord in rekordy)
-                {
-                    string[] wartosci = rekord.Split('|');
-                    string skrot = wartosci[iSkrot];
-                    try
-                    {
-                        if (ZWBaza.Wartosc(polaczenie, "SELECT KONTR_ID FROM KONTRAHENT WHERE SKROT = @s", "@s", skrot) == null)
-                            Wstaw(polaczenie, "KONTRAHENT", polaUp, polaTyp, wartosci, "UZYT_ID", uzytId);
-                        else if (nadpisz)
-                            Aktualizuj(polaczenie, "KONTRAHENT", polaUp, polaTyp, wartosci, "SKROT");
-                        else
-                            bledy.Add(skrot + ";Kontrahent już istnieje");
-                    }
-                    catch (MySqlException exc)
-                    {
-                        bledy.Add(skrot + ";" + exc.Message);
-                    }
-                }
-            }
-            return bledy.ToArray();
+                if (ZWBaza.Wartosc(polaczenie, "SELECT KONTR_ID FROM KONTRAHENT WHERE SKROT = @s", "@s", w[iSkrot]) == null)
+                    Wstaw(polaczenie, "KONTRAHENT", polaUp, polaTyp, w, "UZYT_ID", uzytId);
+                else if (nadpisz)
+                    Aktualizuj(polaczenie, "KONTRAHENT", polaUp, polaTyp, w, "SKROT");
+                else
+                    return w[iSkrot] + ";Kontrahent już istnieje";
+                return null;
+            }, w => w[iSkrot]);
         }
 
         /// <summary>
@@ -292,24 +263,9 @@ namespace SelroTro.Zwrotnica
             int iKlucz = Array.IndexOf(polaUp, kolumnaKlucza);
             if (iKlucz < 0)
                 return new[] { "Brak kolumny " + kolumnaKlucza + " w pliku" };
-            List<string> bledy = new List<string>();
-            using (MySqlConnection polaczenie = ZWBaza.Polacz())
-            {
-                foreach (string rekord in rekordy)
-                {
-                    string[] wartosci = rekord.Split('|');
-                    try
-                    {
-                        if (Aktualizuj(polaczenie, "KONTRAHENT", polaUp, polaTyp, wartosci, kolumnaKlucza) == 0)
-                            bledy.Add(wartosci[iKlucz] + ";Nie znaleziono kontrahenta");
-                    }
-                    catch (MySqlException exc)
-                    {
-                        bledy.Add(wartosci[iKlucz] + ";" + exc.Message);
-                    }
-                }
-            }
-            return bledy.ToArray();
+            return DlaRekordow(rekordy, (polaczenie, w) =>
+                Aktualizuj(polaczenie, "KONTRAHENT", polaUp, polaTyp, w, kolumnaKlucza) == 0 ? w[iKlucz] + ";Nie znaleziono kontrahenta" : null,
+                w => w[iKlucz]);
         }
         #endregion
 
