@@ -71,7 +71,8 @@ namespace SelroTro.ImportEksport
             }
             else
             {
-                if (SelectedExportSystem == ExportTypes.XpertiFIKS_v2 ||
+                if (SelectedExportSystem == ExportTypes.XpertiFIKS ||
+                    SelectedExportSystem == ExportTypes.XpertiFIKS_v2 ||
                     SelectedExportSystem == ExportTypes.XpertiFIKS_v3 ||
                     SelectedExportSystem == ExportTypes.XpertiFIKS_v4 ||
                     SelectedExportSystem == ExportTypes.XpertiFIKS_v5 ||

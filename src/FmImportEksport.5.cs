@@ -334,7 +334,7 @@ namespace SelroTro.ImportEksport
             if (sfDialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            int id_mag = (int)cbMagazyn.SelectedValue;
+            int id_mag = (int)cbMagazynLok.SelectedValue;
             var wynik = daneI.EksportLokalizacji(id_mag);
             StreamWriter sw = new StreamWriter(sfDialog.FileName, false, System.Text.Encoding.Default);
             // The "sep=," first line tells Excel which separator to use. The file is written in

@@ -555,6 +555,7 @@ namespace SelroTro.ImportEksport
             this.btLokEksport.TabIndex = 15;
             this.btLokEksport.Text = "Eksportuj";
             this.btLokEksport.UseVisualStyleBackColor = true;
+            this.btLokEksport.Click += new System.EventHandler(this.OnButtonEksportLokalizacjiClick);
             // groupBox17
             this.groupBox17.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)

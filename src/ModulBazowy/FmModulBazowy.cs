@@ -14,6 +14,7 @@ namespace SelroTro.ModulBazowy
 
         public FmModulBazowy()
         {
+            this.KeyPreview = true;
             this.ListaIkon = new Dictionary<string, Image>();
             this.ListaIkon.Add("ImportExport", new Bitmap(16, 16));
         }

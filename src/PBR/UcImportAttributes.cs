@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MySqlConnector;
 using SelroTro.ImportEksport;
@@ -74,11 +75,14 @@ namespace PBR.Articles.AttributesAndCategories.GUI.Controls
             }
             this.lbLog.Items.Add("Format danych, w pliku, jest poprawny.");
             int imported = 0;
+            string[] columns = this.importSchema.ZwrocPolaDoAktualizacji();
+            int[] positions = new[] { "PREFIKS", "INDEKS", "KATEGORIA", "ATRYBUT", "WARTOSC" }.Select(column => Array.IndexOf(columns, column)).ToArray();
             using (MySqlConnection connection = ZWBaza.Polacz())
             {
                 foreach (string record in this.importSchema.ListaRekordow)
                 {
-                    string[] fields = record.Split('|');
+                    string[] values = record.Split('|');
+                    string[] fields = positions.Select(position => position < 0 ? "" : values[position]).ToArray();
                     object artId = ZWBaza.Wartosc(connection, "SELECT ART_ID FROM ARTYKUL WHERE PREFIKS = @p AND INDEKS = @i", "@p", fields[0], "@i", fields[1]);
                     if (artId == null)
                     {

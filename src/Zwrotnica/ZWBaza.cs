@@ -30,8 +30,8 @@ namespace SelroTro.Zwrotnica
         public static DataTable Tabela(MySqlConnection polaczenie, string sql, params object[] parametry)
         {
             DataTable tabela = new DataTable();
-            using (MySqlDataReader czytnik = Polecenie(polaczenie, sql, parametry).ExecuteReader())
-                tabela.Load(czytnik);
+            using (MySqlDataAdapter adapter = new MySqlDataAdapter(Polecenie(polaczenie, sql, parametry)))
+                adapter.Fill(tabela);
             return tabela;
         }
 

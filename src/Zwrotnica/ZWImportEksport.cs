@@ -71,7 +71,10 @@ namespace SelroTro.Zwrotnica
             for (int i = 0; i < polaUp.Length; i++)
             {
                 if (klucz.Contains(polaUp[i]))
+                {
                     warunek.Add(polaUp[i] + " = @p" + i);
+                    parametry[2 * i + 1] = wartosci[i];
+                }
                 else
                     ustaw.Add(polaUp[i] + " = @p" + i);
             }

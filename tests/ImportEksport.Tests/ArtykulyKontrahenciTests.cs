@@ -55,9 +55,10 @@ namespace ImportEksport.Tests
             Wartosc("INSERT INTO ARTYKUL (PREFIKS, INDEKS, NAZWA, CENA_DETALICZNA, CENA_ZAKUPU) VALUES ('AKT', 'A1', 'Jeden', 1, 7), ('AKT', 'A2', 'Dwa', 2, 8)");
             using (FmImportEksport okno = Okno())
             {
-                Plik(okno, "tbSciezkaImportArtykuly", "Prefiks;Indeks;Cena detaliczna;Kod kreskowy", "AKT;A1;15,5;5900001", "AKT;A2;16;5900002", "AKT;A1;17;", "AKT;BRAK;1;");
+                Plik(okno, "tbSciezkaImportArtykuly", "Prefiks;Indeks;Cena detaliczna;Kod kreskowy", "AKT;A1;15,5;5900001", "AKT;A2;16;5900002", "AKT;A1;17;", "AKT;BRAK;1;", ";USL01;99;");
                 List<string> log = ImportArtykulow(okno);
                 Assert.Equal(15.5m, Wartosc("SELECT CENA_DETALICZNA FROM ARTYKUL WHERE INDEKS = 'A1'"));
+                Assert.Equal(99m, Wartosc("SELECT CENA_DETALICZNA FROM ARTYKUL WHERE PREFIKS = '' AND INDEKS = 'USL01'"));
                 Assert.Equal(8m, Wartosc("SELECT CENA_ZAKUPU FROM ARTYKUL WHERE INDEKS = 'A2'"));
                 Assert.Equal("5900002", Wartosc("SELECT KOD_KRESKOWY FROM ARTYKUL WHERE INDEKS = 'A2'"));
                 Assert.Contains("AKT;BRAK;Nie znaleziono artykułu", log);

@@ -96,6 +96,24 @@ namespace ImportEksport.Tests
             bt.PerformClick();
         }
 
+        /// <summary>
+        /// Gdy otworzy się okno o podanym tytule (dialog modalny blokuje test), wykonuje na nim akcję.
+        /// </summary>
+        public static Timer PoOtwarciu(string tytul, Action<Form> akcja)
+        {
+            Timer okienko = new Timer { Interval = 50 };
+            okienko.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == tytul);
+                if (dialog == null)
+                    return;
+                okienko.Stop();
+                akcja(dialog);
+            };
+            okienko.Start();
+            return okienko;
+        }
+
         public static object Wartosc(string sql, params object[] parametry)
         {
             return ZWBaza.Wartosc(sql, parametry);

@@ -36,19 +36,13 @@ namespace ImportEksport.Tests
                 Pole<TabControl>(okno, "tcImportExport").SelectedTab = Pole<TabPage>(okno, "pageKontrahent");
                 Wybierz(okno, "lvColDostKontr", "btDodaj", "SKROT", "NAZWA", "NR_WALUTY");
                 Wybierz(okno, "lvColDostKontr", null, "SKROT");
-                Timer okienko = new Timer { Interval = 50 };
-                okienko.Tick += (s, e) =>
+                using (PoOtwarciu("Warunek", warunek =>
                 {
-                    FmEdycjaWarunku warunek = Application.OpenForms.OfType<FmEdycjaWarunku>().FirstOrDefault();
-                    if (warunek == null)
-                        return;
-                    okienko.Stop();
                     warunek.Controls.OfType<ComboBox>().Single().Text = "LIKE";
                     warunek.Controls.OfType<TextBox>().Single().Text = "a%";
                     warunek.DialogResult = DialogResult.OK;
-                };
-                okienko.Start();
-                Pole<Button>(okno, "btDodajWarKontr").PerformClick();
+                }))
+                    Pole<Button>(okno, "btDodajWarKontr").PerformClick();
                 string[] plik = Eksport(okno, "btEksportKontr", "kontrahent");
                 Assert.Equal("SKROT;NAZWA;NR_WALUTY", plik[0]);
                 Assert.Equal(new[] { "AUTOPART;Autopart Sp. z o.o.;PLN", "AUTOPART2;Autopart Sp. z o.o. oddział Kraków;PLN" }, plik.Skip(1).OrderBy(l => l));
@@ -70,6 +64,15 @@ namespace ImportEksport.Tests
                 string[] plik = Eksport(okno, "btExportArt", "Artykul");
                 Assert.Equal("Indeks;Nazwa;Stawka VAT;STAN", plik[0]);
                 Assert.Equal(new[] { "0986;Filtr oleju;23%;10.000", "0987;Filtr powietrza;23%;5.000" }, plik.Skip(1).OrderBy(l => l));
+
+                // Wiersze o tym samym numerze magazynu nie są scalane: oba magazyny BOS/0986.
+                warunki.Items.Clear();
+                warunki.Items.Add(new ListViewItem(new[] { "PREFIKS", "=", "BOS" }));
+                Wybierz(okno, "lvColDostMag", "btDodajMag", "NR_MAGAZYNU");
+                plik = Eksport(okno, "btExportArt", "Artykul");
+                Assert.Contains("0986;Filtr oleju;23%;10.000;Magazyn główny", plik);
+                Assert.Contains("0986;Filtr oleju;23%;3.000;Magazyn sklepowy", plik);
+                Assert.Contains("0987;Filtr powietrza;23%;5.000;Magazyn główny", plik);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -102,7 +103,20 @@ namespace ImportEksport.Tests
                 List<string> log = Kliknij(okno, "btLokImport", "lbLokalizacje", "Koniec importu");
                 Assert.Contains("Nie znaleziono artykułu BOS XXX", log);
                 Assert.Equal(new[] { "A-01", "B-02" }, new ZWMagazyn().ZaladujSlownikLokalizacje(2).Select(s => s.Split('|')[0]).OrderBy(s => s));
-                Assert.Equal(new[] { "BOS|0986|A-01", "BOS|0987|A-01" }, new ZWImportEksport().EksportLokalizacji(2));
+
+                // Oba przyciski "Eksportuj" zakładki zapisują lokalizacje magazynu wybranego na niej.
+                foreach (string przycisk in new[] { "btnEksportLokalizacji", "btLokEksport" })
+                {
+                    string plik = Path.Combine(Katalog, przycisk + ".csv");
+                    File.Delete(plik);
+                    using (Timer zapisz = PoOtwarciu("Save As", d =>
+                    {
+                        d.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = plik;
+                        d.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }))
+                        Klik(okno, przycisk);
+                    Assert.Equal(new[] { "sep=,", "BOS,0986,A-01", "BOS,0987,A-01" }, File.ReadAllLines(plik));
+                }
             }
         }
 

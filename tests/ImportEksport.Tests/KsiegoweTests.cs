@@ -58,6 +58,17 @@ namespace ImportEksport.Tests
         }
 
         [Fact]
+        public void EksportXpertisFiksV1ZOkna()
+        {
+            using (FmImportEksport okno = OknoSystemu(ExportTypes.XpertiFIKS))
+            using (PoOtwarciu("Informacja", d => d.Close()))
+                Klik(okno, "buttonAccountingExport");
+            string[] linie = File.ReadAllLines(Plik("XpertisFIKS_v1_dokumenty.csv"));
+            Assert.Equal("WERSJA;v1", linie[0]);
+            Assert.Equal(new[] { "K/FS/1", "K/FZ/1", "K/KP/1", "K/KW/1", "K/PA/1" }, linie.Skip(1).Select(l => l.Split(';')[1]).OrderBy(n => n));
+        }
+
+        [Fact]
         public void ImportRozrachunkowXpertisZBlokada()
         {
             File.WriteAllLines(Plik("XpertisFIKS_rozrachunki.csv"), new[] { "K/FZ/1;246,00", "K/XX/9;1", "zla linia" });

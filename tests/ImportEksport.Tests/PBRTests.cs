@@ -77,6 +77,11 @@ namespace ImportEksport.Tests
                 Assert.Contains("BOS-XXX -> Nie można znaleźć artykułu w bazie.", log);
                 Assert.Equal("76 mm", Wartosc("SELECT aa.WARTOSC FROM ARTYKUL_ATRYBUTY aa JOIN ATRYBUTY a ON a.ATRYBUT_ID = aa.ATRYBUT_ID JOIN KATEGORIE k ON k.KATEGORIA_ID = a.KATEGORIA_ID WHERE aa.ART_ID = 1 AND a.NAZWA = 'Średnica' AND k.NAZWA = 'Filtry'"));
                 Assert.Null(Wartosc("SELECT ATRYBUT_ID FROM ATRYBUTY WHERE NAZWA = 'Wysokość'"));
+
+                // Bez kolumny Prefiks pola są brane według kolumn pliku, z pustym prefiksem.
+                Plik(uc, "tbPath", "Indeks;Kategoria;Atrybut;Wartość", "USL01;Usługi;Czas;1 h");
+                Pole<Button>(uc, "btImport").PerformClick();
+                Assert.Equal("1 h", Wartosc("SELECT aa.WARTOSC FROM ARTYKUL_ATRYBUTY aa JOIN ARTYKUL ar ON ar.ART_ID = aa.ART_ID WHERE ar.PREFIKS = '' AND ar.INDEKS = 'USL01'"));
             }
         }
     }
