@@ -355,8 +355,14 @@ namespace SelroTro.ImportEksport
 
             FmProgress progress = new FmProgress("Trwa zapisywanie danych", dtDane.Rows.Count, 1);
             progress.Pokaz();
-            new CLEksport().EksportujDoCsv(dtDane, "", tabela, progress, StworzNaglowek, StworzLinieCSV);
-            progress.Zamknij();
+            try
+            {
+                new CLEksport().EksportujDoCsv(dtDane, "", tabela, progress, StworzNaglowek, StworzLinieCSV);
+            }
+            finally
+            {
+                progress.Zamknij();
+            }
 
         }
         public void PokazProges(FmProgress progres)
@@ -533,6 +539,11 @@ namespace SelroTro.ImportEksport
                 where = add_and(where) + " a.art_id = m.art_id ";
                 from += ",Magazyn m";
             }
+            if (what.Length == 0)
+            {
+                MessageBox.Show("Wybierz kolumny do eksportu");
+                return;
+            }
             what = what.Remove(what.LastIndexOf(","));
             foreach (ListViewItem lvi in lvWarunkiArtykul.Items)
             {
@@ -609,6 +620,11 @@ namespace SelroTro.ImportEksport
             {
                 what += lvi.Text + ",";
             }
+            if (what.Length == 0)
+            {
+                MessageBox.Show("Wybierz kolumny do eksportu");
+                return;
+            }
             what = what.Remove(what.LastIndexOf(","));
             string where = "where ";
             foreach (ListViewItem lvi in lvWarunkiKontr.Items)
@@ -682,7 +698,7 @@ namespace SelroTro.ImportEksport
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
-            openFileDialog1.InitialDirectory = System.Windows.Forms.Application.ExecutablePath.ToString(); ;
+            openFileDialog1.InitialDirectory = System.Windows.Forms.Application.StartupPath;
             openFileDialog1.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = true;
@@ -703,12 +719,14 @@ namespace SelroTro.ImportEksport
             try
             {
                 //Get the embedded stream
-                System.IO.Stream File = Assembly.GetExecutingAssembly()
-                    .GetManifestResourceStream("SelroTro.ImportEksport." + nazwa);
-                //Load the stream into the XMLDocument
+                using (System.IO.Stream File = Assembly.GetExecutingAssembly()
+                    .GetManifestResourceStream("SelroTro.ImportEksport." + nazwa))
+                {
+                    //Load the stream into the XMLDocument
 
-                dokument = new XmlDocument();
-                dokument.Load(File);
+                    dokument = new XmlDocument();
+                    dokument.Load(File);
+                }
             }
             catch
             { }

@@ -28,6 +28,7 @@ namespace SelroTro.ImportEksport
             if (!File.Exists(this.tbSciezkaImportArtykuly.Text))
             {
                 MessageBox.Show("Plik nie istnieje");
+                return;
             }
 
             if ((this.bwArtykul != null) && this.bwArtykul.IsBusy)
@@ -231,8 +232,9 @@ namespace SelroTro.ImportEksport
                 recs = new List<string>();
                 oryg = new List<string>();
                 // prev is the 1-based number of the first record in the current batch. It is used
-                // only in the error header and becomes i + 1 after each flush.
+                // only in the error header and becomes i + 2 after each flush.
                 prev = 1;
+                int odrzucone = 0;
                 polaUp = format.ZwrocPolaDoAktualizacji();
                 polaTyp = format.ZwrocTypyPol();
 
@@ -256,6 +258,8 @@ namespace SelroTro.ImportEksport
                             wyniki = ims.AktualizacjaArtykulow(polaUp, polaTyp, recs.ToArray(), CLUzytkownik.Uzytkownik.Uzyt_id, oryg.ToArray(), CLOgolne.AktualnieWybranaFilia);
                         }
 
+                        odrzucone += wyniki.Length;
+
                         if (wyniki.Length > 0)
                         {
                             this.PowiadomLbArtykuly(string.Format("Wystąpiły błędy w paczce artykułów [{0}-{1}]:", prev.ToString(), (i + 1).ToString()));
@@ -278,10 +282,10 @@ namespace SelroTro.ImportEksport
                             operacja = Teksty.ZwrocTekst(1748);
                         }
 
-                        // The count subtracts only the current batch's errors from i + 1. For
-                        // example, with 200 records processed and 3 errors in the last batch, it
-                        // shows 197/250, even if earlier batches also had errors.
-                        this.PowiadomLbArtykuly(string.Format("{0}: {1}/{2}", operacja, (i + 1 - wyniki.Length).ToString(), format.ListaRekordow.Count), true);
+                        // The count subtracts the errors of all batches so far from i + 1. For
+                        // example, with 200 records processed and 3 errors in earlier batches, it
+                        // shows 197/250.
+                        this.PowiadomLbArtykuly(string.Format("{0}: {1}/{2}", operacja, (i + 1 - odrzucone).ToString(), format.ListaRekordow.Count), true);
 
                         // Barcodes are updated per batch from the same recs. This happens only
                         // when the update field list contains KOD_KRESKOWY.
@@ -314,7 +318,7 @@ namespace SelroTro.ImportEksport
 
                         recs.Clear();
                         oryg.Clear();
-                        prev = i + 1;
+                        prev = i + 2;
                     }
 
                     // Cancellation is checked after every record, not only between batches.
@@ -386,7 +390,7 @@ namespace SelroTro.ImportEksport
 
                 if (MessageBox.Show("Czy chesz otworzyć plik wzorcowy ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    Process.Start("excel", strFilename);
+                    Process.Start("excel", "\"" + strFilename + "\"");
                 }
             }
         }
@@ -508,6 +512,7 @@ namespace SelroTro.ImportEksport
             if (!File.Exists(this.tbSciezkaImportKontrahenci.Text))
             {
                 MessageBox.Show("Plik nie istnieje");
+                return;
             }
 
             if ((this.bwKontrahent != null) && this.bwKontrahent.IsBusy)
@@ -630,6 +635,7 @@ namespace SelroTro.ImportEksport
                 wyniki = new string[0];
                 recs = new List<string>();
                 prev = 1;
+                int odrzucone = 0;
                 polaUp = format.ZwrocPolaDoAktualizacji();
                 polaTyp = format.ZwrocTypyPol();
                 for (int i = 0; i < format.ListaRekordow.Count; i++)
@@ -652,6 +658,8 @@ namespace SelroTro.ImportEksport
                             wyniki = ims.AktualizacjaKontrahentow(polaUp, polaTyp, recs.ToArray(), CLUzytkownik.Uzytkownik.Uzyt_id, "Fiks");
                         }
 
+                        odrzucone += wyniki.Length;
+
                         if (wyniki.Length > 0)
                         {
                             this.PowiadomLbKontrahenci(string.Format("Wystąpiły błędy w paczce kontrahentów [{0}-{1}]:", prev.ToString(), (i + 1).ToString()));
@@ -662,9 +670,9 @@ namespace SelroTro.ImportEksport
                         }
 
                         recs.Clear();
-                        // The count subtracts only the current batch's errors, as for articles.
-                        this.PowiadomLbKontrahenci(string.Format("Zaimportowanych {0}/{1} kontrahentów", (i + 1 - wyniki.Length).ToString(), format.ListaRekordow.Count), true);
-                        prev = i + 1;
+                        // The count subtracts the errors of all batches so far, as for articles.
+                        this.PowiadomLbKontrahenci(string.Format("Zaimportowanych {0}/{1} kontrahentów", (i + 1 - odrzucone).ToString(), format.ListaRekordow.Count), true);
+                        prev = i + 2;
                     }
 
                     if (this.CzyPrzerwac(this.bwKontrahent, e))
@@ -705,7 +713,7 @@ namespace SelroTro.ImportEksport
 
                 if (MessageBox.Show("Czy chesz otworzyć plik wzorcowy ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    Process.Start("excel", strFilename);
+                    Process.Start("excel", "\"" + strFilename + "\"");
                 }
             }
         }
@@ -739,6 +747,7 @@ namespace SelroTro.ImportEksport
             if (!File.Exists(this.tbSciezkaImportGrupyRabatowe.Text))
             {
                 MessageBox.Show("Plik nie istnieje");
+                return;
             }
 
             // Unlike the other imports, discount groups are validated and imported on the UI
@@ -804,7 +813,7 @@ namespace SelroTro.ImportEksport
 
                 if (MessageBox.Show("Czy chesz otworzyć plik wzorcowy ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    Process.Start("excel", strFilename);
+                    Process.Start("excel", "\"" + strFilename + "\"");
                 }
             }
         }
@@ -853,6 +862,7 @@ namespace SelroTro.ImportEksport
             if (!File.Exists(this.tbSciezkaImportMagazyn.Text))
             {
                 MessageBox.Show("Plik nie istnieje");
+                return;
             }
 
             if ((this.bwMagazyn != null) && this.bwMagazyn.IsBusy)
@@ -952,6 +962,7 @@ namespace SelroTro.ImportEksport
 
                 List<string> recs = new List<string>();
                 int prev = 1;
+                int odrzucone = 0;
                 string[] polaUp = format.ZwrocPolaDoAktualizacji();
                 string[] polaTyp = format.ZwrocTypyPol();
 
@@ -978,11 +989,11 @@ namespace SelroTro.ImportEksport
                         }
 
                         recs.Clear();
-                        // As with the other imports, only the current batch's messages are
+                        // As with the other imports, the messages of all batches so far are
                         // subtracted from i + 1.
-                        int przetworzone = wyniki.Length;
-                        this.PowiadomLbMagazyn(string.Format("Zaimportowanych {0}/{1} danych magazynowych artykułów", (i + 1 - przetworzone).ToString(), format.ListaRekordow.Count), true);
-                        prev = i + 1;
+                        odrzucone += wyniki.Length;
+                        this.PowiadomLbMagazyn(string.Format("Zaimportowanych {0}/{1} danych magazynowych artykułów", (i + 1 - odrzucone).ToString(), format.ListaRekordow.Count), true);
+                        prev = i + 2;
                     }
 
                     // Stopping between records keeps the batches already sent.

@@ -41,7 +41,7 @@ namespace SelroTro.ImportEksport
                 }
                 if (MessageBox.Show("Czy chesz otworzyć plik wzorcowy ?", "", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question) == DialogResult.Yes)
-                    System.Diagnostics.Process.Start("excel", sciezka);
+                    System.Diagnostics.Process.Start("excel", "\"" + sciezka + "\"");
             }
         }
 
@@ -265,7 +265,7 @@ namespace SelroTro.ImportEksport
                         // would go out again with the next batch.
                         paczkaImport.Clear();
                         PowiadomLbZamienniki(String.Format("Zaimportowanych {0}/{1} zamienników", (i + 1).ToString(), csvFormat.ListaRekordow.Count.ToString()), true);
-                        lp = i + 1;
+                        lp = i + 2;
                     }
                     // Cancellation is checked only between records and between the validation
                     // stages. A batch already sent to the server always runs to the end, and rows
@@ -353,7 +353,7 @@ namespace SelroTro.ImportEksport
                         }
                         paczkaImport.Clear();
                         PowiadomLbZamienniki(String.Format("Zaimportowanych {0}/{1} zamienników", (i + 1).ToString(), csvFormat.ListaRekordow.Count.ToString()), true);
-                        lp = i + 1;
+                        lp = i + 2;
                     }
                     if (CzyPrzerwac(bwZamienniki, e))
                         return;
@@ -383,7 +383,7 @@ namespace SelroTro.ImportEksport
 
                 if (MessageBox.Show("Czy chesz otworzyć plik wzorcowy ?", "", MessageBoxButtons.YesNo,
                                                     MessageBoxIcon.Question) == DialogResult.Yes)
-                    System.Diagnostics.Process.Start("excel", sciezka);
+                    System.Diagnostics.Process.Start("excel", "\"" + sciezka + "\"");
             }
         }
 
@@ -689,7 +689,7 @@ namespace SelroTro.ImportEksport
                         }
                         paczkaImport.Clear();
                         PowiadomLbCenySpec(String.Format("Zaimportowanych {0}/{1} cen specjalnych", (i + 1).ToString(), csvFormat.ListaRekordow.Count.ToString()), true);
-                        lp = i + 1;
+                        lp = i + 2;
                     }
                     if (CzyPrzerwac(bwCenySpec, e))
                         return;
@@ -754,7 +754,7 @@ namespace SelroTro.ImportEksport
 
                 if (MessageBox.Show("Czy chesz otworzyć plik wzorcowy ?", "", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question) == DialogResult.Yes)
-                    System.Diagnostics.Process.Start("excel", sciezka);
+                    System.Diagnostics.Process.Start("excel", "\"" + sciezka + "\"");
             }
         }
 

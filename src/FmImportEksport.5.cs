@@ -137,7 +137,7 @@ namespace SelroTro.ImportEksport
                 {
                     // This relies on "excel" resolving through the system's application paths.
                     // Process.Start throws if it cannot be found.
-                    Process.Start("excel", dokument);
+                    Process.Start("excel", "\"" + dokument + "\"");
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace SelroTro.ImportEksport
                         PowiadomLbLokalizacje(String.Format("Zaimportowanych {0}/{1} lokalizacji", (i + 1).ToString(), csvFormat.ListaRekordow.Count), true);
                         // After i has been sent, the next batch starts at record i+2, 1-based.
                         // This value is only used as the lower bound in the error header.
-                        paczka_lok_od = i + 1;
+                        paczka_lok_od = i + 2;
                     }
                     // Cancellation is checked once per record, so an abort takes effect at most
                     // one record after it is requested, after any batch already sent.
@@ -336,19 +336,21 @@ namespace SelroTro.ImportEksport
 
             int id_mag = (int)cbMagazynLok.SelectedValue;
             var wynik = daneI.EksportLokalizacji(id_mag);
-            StreamWriter sw = new StreamWriter(sfDialog.FileName, false, System.Text.Encoding.Default);
-            // The "sep=," first line tells Excel which separator to use. The file is written in
-            // the system ANSI encoding.
-            sw.WriteLine("{0}", "sep=,");
-            foreach (string info in wynik)
+            using (StreamWriter sw = new StreamWriter(sfDialog.FileName, false, System.Text.Encoding.Default))
             {
-                string[] dane = info.Split('|');
-                // Every exported entry must hold at least three '|' fields, otherwise this line
-                // throws.
-                sw.WriteLine("{0},{1},{2}", dane[0], dane[1], dane[2]);
+                // The "sep=," first line tells Excel which separator to use. The file is written in
+                // the system ANSI encoding.
+                sw.WriteLine("{0}", "sep=,");
+                foreach (string info in wynik)
+                {
+                    string[] dane = info.Split('|');
+                    // Every exported entry must hold at least three '|' fields, otherwise this line
+                    // throws.
+                    sw.WriteLine("{0},{1},{2}", dane[0], dane[1], dane[2]);
+                }
+                sw.Flush();
+                sw.Close();
             }
-            sw.Flush();
-            sw.Close();
         }
 
         #endregion Lokalizacje
@@ -436,7 +438,7 @@ namespace SelroTro.ImportEksport
                                     MessageBoxIcon.Question) ==
                     DialogResult.Yes)
                 {
-                    Process.Start("excel", dokument);
+                    Process.Start("excel", "\"" + dokument + "\"");
                 }
             }
         }
@@ -489,7 +491,7 @@ namespace SelroTro.ImportEksport
                 ZWArtykul artykul = new ZWArtykul();
                 ZWOnlineSupplierDB onlineSupplierDB = new ZWOnlineSupplierDB();
                 Dictionary<int, List<ArtykulNumerDostawcyDto>> numeryDostawcow = new Dictionary<int, List<ArtykulNumerDostawcyDto>>();
-                Dictionary<int, int> nrADostawca = new Dictionary<int, int>();
+                var nrADostawca = new List<Tuple<int, int>>();
                 var listaIstniejacychNumerow = new List<Tuple<int, int>>();
 
 
@@ -521,10 +523,8 @@ namespace SelroTro.ImportEksport
                                 if (numerDostawcy == "#")
                                 {
                                     // A "#" number marks the article's numbers for this supplier
-                                    // for removal instead of a new number. Dictionary.Add throws
-                                    // on a second "#" row for the same article, and the catch then
-                                    // ends the whole import before anything is written.
-                                    nrADostawca.Add(art_id, dostawcaAlternatywny.kontr_id);
+                                    // for removal instead of a new number.
+                                    nrADostawca.Add(new Tuple<int, int>(art_id, dostawcaAlternatywny.kontr_id));
                                 }
                                 else
                                 {
@@ -571,7 +571,7 @@ namespace SelroTro.ImportEksport
                 // same file ends up saved.
                 foreach (var item in nrADostawca)
                 {
-                    przetworzonoZestawowDanych += artykul.UsunNumeryPowiazaneDostawcy(item.Key, item.Value);
+                    przetworzonoZestawowDanych += artykul.UsunNumeryPowiazaneDostawcy(item.Item1, item.Item2);
                 }
                 // This pass runs after the "#" removals and before the saves. If the same article
                 // and supplier appear in several rows, the pair is removed once per row.
@@ -667,7 +667,7 @@ namespace SelroTro.ImportEksport
 
 
             // This import never checks for cancellation and has no try/catch, so an exception ends
-            // up in the worker's completed event unreported.
+            // up in the worker's completed event, which reports it.
             for (int i = 0; i < csvFormat.ListaRekordow.Count; i++)
             {
                 string[] parameters = csvFormat.ListaRekordow[i].Split('|');
@@ -701,6 +701,8 @@ namespace SelroTro.ImportEksport
         private void ArticleBaseLinkerImportDone(object sender, RunWorkerCompletedEventArgs e)
         {
             panel1.Enabled = true;
+            if (e.Error != null)
+                AddTextResults("Wystąpił błąd podczas importu artykułów: " + e.Error.Message);
             AddTextResults("Koniec importu artykułów");
         }
 

@@ -436,9 +436,9 @@ namespace SelroTro.ImportEksport
         {
             try
             {
-                // The filters are read once at the start, so every prefix in this run uses the
-                // same settings.
-                var prefixes = chLbPrefixes.CheckedItems;
+                // The filters and the checked prefixes are read once at the start, so every prefix
+                // in this run uses the same settings.
+                var prefixes = chLbPrefixes.CheckedItems.Cast<object>().ToList();
                 bool active = cbActiveArticles.Checked;
                 bool offered = cbOfferedArticles.Checked;
                 bool cargoOnly = cbCargoOnly.Checked;

@@ -20,6 +20,17 @@ namespace ImportEksport.Tests
                 Pole<Button>(okno, przycisk).PerformClick();
         }
 
+        /// <summary>
+        /// Eksport bez wybranych kolumn kończy się komunikatem, a nie wyjątkiem.
+        /// </summary>
+        private static void EksportBezKolumn(FmImportEksport okno, string przycisk)
+        {
+            bool komunikat = false;
+            using (PoOtwarciu("", d => { komunikat = true; d.Close(); }))
+                Klik(okno, przycisk);
+            Assert.True(komunikat);
+        }
+
         private static string[] Eksport(FmImportEksport okno, string przycisk, string plik)
         {
             foreach (string stary in Directory.GetFiles(Katalog, plik + "_*.csv"))
@@ -34,6 +45,7 @@ namespace ImportEksport.Tests
             using (FmImportEksport okno = Okno())
             {
                 Pole<TabControl>(okno, "tcImportExport").SelectedTab = Pole<TabPage>(okno, "pageKontrahent");
+                EksportBezKolumn(okno, "btEksportKontr");
                 Wybierz(okno, "lvColDostKontr", "btDodaj", "SKROT", "NAZWA", "NR_WALUTY");
                 Wybierz(okno, "lvColDostKontr", null, "SKROT");
                 using (PoOtwarciu("Warunek", warunek =>
@@ -55,6 +67,7 @@ namespace ImportEksport.Tests
             using (FmImportEksport okno = Okno())
             {
                 Pole<TabControl>(okno, "tcImportExport").SelectedTab = Pole<TabPage>(okno, "pageArtykul");
+                EksportBezKolumn(okno, "btExportArt");
                 Wybierz(okno, "lvColDostArt", "btDodajArt", "INDEKS", "NAZWA", "NR_STAWKI_VAT");
                 Wybierz(okno, "lvColDostMag", "btDodajMag", "STAN");
                 ListView warunki = Pole<ListView>(okno, "lvWarunkiArtykul");

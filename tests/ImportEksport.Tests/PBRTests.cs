@@ -13,11 +13,12 @@ namespace ImportEksport.Tests
         [Fact]
         public void DostawcyAlternatywniZUsuwaniemKrzyzykiem()
         {
-            Wartosc("INSERT INTO NUMERY_DOSTAWCOW (ART_ID, KONTR_ID, NUMER) VALUES (2, 1, 'STARY')");
+            Wartosc("UPDATE KONTRAHENT SET DOSTAWCA_ALTERNATYWNY = 'T' WHERE SKROT = 'AUTOPART2'");
+            Wartosc("INSERT INTO NUMERY_DOSTAWCOW (ART_ID, KONTR_ID, NUMER) VALUES (2, 1, 'STARY'), (2, 2, 'STARY2')");
             using (FmImportEksport okno = Okno())
             {
                 Plik(okno, "tbSciezkaImportDostawcyAlternatywni", "Prefiks;Indeks;Skrót dostawcy;Numer dostawcy",
-                    "BOS;0986;AUTOPART;AP-1", "BOS;0986;AUTOPART;AP-2", "BOS;0987;AUTOPART;#", "BOS;0986;MOTOHANDEL;M-1", "BOS;XXX;AUTOPART;X");
+                    "BOS;0986;AUTOPART;AP-1", "BOS;0986;AUTOPART;AP-2", "BOS;0987;AUTOPART;#", "BOS;0987;AUTOPART2;#", "BOS;0986;MOTOHANDEL;M-1", "BOS;XXX;AUTOPART;X");
                 List<string> log = Kliknij(okno, "btImportDostawcyAlternatywni", "lbDostawcyAlternatywni", "Koniec importu");
                 Assert.Contains("Podany dostawca o danych: MOTOHANDEL  nie jest dostawcą alternatywnym.", log);
                 Assert.Contains("Podany artykuł o danych Prefiks: BOS  Indeks: XXX  nie istnieje.", log);
@@ -35,7 +36,8 @@ namespace ImportEksport.Tests
                 Klik(okno, "btImportDodatkoweNumery");
                 FmDodatkoweNumeryRodzaj rodzaj = null;
                 DateTime limit = DateTime.Now.AddSeconds(30);
-                while ((rodzaj = Application.OpenForms.OfType<FmDodatkoweNumeryRodzaj>().FirstOrDefault()) == null && DateTime.Now < limit)
+                // Okno otwiera wątek importu: lista okien jest czytana po indeksie, bo wyliczanie jej w trakcie dodawania rzuca wyjątek.
+                while ((rodzaj = Enumerable.Range(0, Application.OpenForms.Count).Select(i => Application.OpenForms[i]).OfType<FmDodatkoweNumeryRodzaj>().FirstOrDefault()) == null && DateTime.Now < limit)
                     Application.DoEvents();
                 rodzaj.Invoke((Action)(() =>
                 {
@@ -61,6 +63,18 @@ namespace ImportEksport.Tests
                 Assert.Contains("BOS-0986 -> Artykuł znajduje się już w bazie.", log);
                 Assert.Contains("BOS-0987 -> OK.", log);
                 Assert.Equal("Filtr powietrza", Wartosc("SELECT NAZWA FROM BASELINKER_ARTYKULY WHERE ART_ID = 2"));
+
+                // Błąd bazy w trakcie importu jest pokazany, a nie ukryty za zwykłym końcem.
+                Wartosc("RENAME TABLE BASELINKER_ARTYKULY TO BASELINKER_ARTYKULY_X");
+                try
+                {
+                    log = Kliknij(okno, "btnImport", "lbResults", "Koniec importu");
+                }
+                finally
+                {
+                    Wartosc("RENAME TABLE BASELINKER_ARTYKULY_X TO BASELINKER_ARTYKULY");
+                }
+                Assert.Contains(log, l => l.StartsWith("Wystąpił błąd podczas importu artykułów: "));
             }
         }
 
