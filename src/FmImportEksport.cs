@@ -499,7 +499,7 @@ namespace SelroTro.ImportEksport
         private Dictionary<int, string> MagazynyFilii()
         {
             // Only active warehouses of the current branch are listed.
-            List<CLMagazyn> list = CLListaFilii.AkutalnaFilia.ListaMagazynow.Where<CLMagazyn>((Func<CLMagazyn, bool>)(x => x.Aktywny)).ToList<CLMagazyn>();
+            List<CLMagazyn> list = CLListaFilii.AkutalnaFilia.ListaMagazynow.Where(x => x.Aktywny).ToList();
             Dictionary<int, string> d = new Dictionary<int, string>();
             foreach (CLMagazyn item in list)
             {
@@ -515,8 +515,8 @@ namespace SelroTro.ImportEksport
         {
             // The selection is set while the old data source is still bound, and the source is
             // cleared before it is rebuilt, so that each call starts from an empty list.
-            this.cbMagazyn.SelectedValue = (object)1;
-            this.cbMagazyn.DataSource = (object)null;
+            this.cbMagazyn.SelectedValue = 1;
+            this.cbMagazyn.DataSource = null;
             Dictionary<int, string> d = this.MagazynyFilii();
             // When the current branch has no active warehouses, both combos stay unbound.
             // cbMagazynLok keeps whatever source it had before, because only cbMagazyn is cleared
@@ -525,10 +525,10 @@ namespace SelroTro.ImportEksport
                 return;
             // Each combo gets its own BindingSource over the same dictionary, so choosing a
             // warehouse in one list does not move the current item in the other.
-            this.cbMagazyn.DataSource = (object)new BindingSource((object)d, (string)null);
+            this.cbMagazyn.DataSource = new BindingSource(d, null);
             this.cbMagazyn.DisplayMember = "Value";
             this.cbMagazyn.ValueMember = "Key";
-            this.cbMagazynLok.DataSource = (object)new BindingSource((object)d, (string)null);
+            this.cbMagazynLok.DataSource = new BindingSource(d, null);
             this.cbMagazynLok.DisplayMember = "Value";
             this.cbMagazynLok.ValueMember = "Key";
         }
@@ -544,28 +544,28 @@ namespace SelroTro.ImportEksport
             // The article import tab is hidden only when the user holds neither ARI nor ARA. Each
             // remaining tab needs its own single right.
             if (!CLAkcja.SprawdzPrawo("ARI") && !CLAkcja.SprawdzPrawo("ARA"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageArtykulyImport);
+                this.tcImportExport.TabPages.Remove(this.pageArtykulyImport);
             if (!CLAkcja.SprawdzPrawo("IEX"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageFiks);
+                this.tcImportExport.TabPages.Remove(this.pageFiks);
             if (!CLAkcja.SprawdzPrawo("IEK"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageKontrahent);
+                this.tcImportExport.TabPages.Remove(this.pageKontrahent);
             if (!CLAkcja.SprawdzPrawo("IEA"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageArtykul);
+                this.tcImportExport.TabPages.Remove(this.pageArtykul);
             if (!CLAkcja.SprawdzPrawo("IKK"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageKontrahenciImport);
+                this.tcImportExport.TabPages.Remove(this.pageKontrahenciImport);
             if (!CLAkcja.SprawdzPrawo("IEG"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageGrRabImportEksport);
+                this.tcImportExport.TabPages.Remove(this.pageGrRabImportEksport);
             if (!CLAkcja.SprawdzPrawo("IEM"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageMagazynImport);
+                this.tcImportExport.TabPages.Remove(this.pageMagazynImport);
             if (!CLAkcja.SprawdzPrawo("IEZ"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageZamienniki);
+                this.tcImportExport.TabPages.Remove(this.pageZamienniki);
             if (!CLAkcja.SprawdzPrawo("IEC"))
-                this.tcImportExport.TabPages.Remove((TabPage)this.pageCenySpec);
+                this.tcImportExport.TabPages.Remove(this.pageCenySpec);
             if (!CLAkcja.SprawdzPrawo("WDR"))
                 this.tcImportExport.TabPages.Remove(this.pageEksportPBR2);
             // Called with null arguments to bring the options panel into line with the current
             // checkbox state at startup. The handler must tolerate a null sender.
-            this.cbOptimaEksport_CheckedChanged((object)null, (EventArgs)null);
+            this.cbOptimaEksport_CheckedChanged(null, null);
             // The attribute and category import control receives its schema only after loading,
             // once the form and its child controls exist.
             ucImportAttributes.SetImportSchema(DajFormatArtybutowIKategorii());
