@@ -152,7 +152,7 @@ namespace SelroTro.ImportEksport
             this.tbSciezkaImportArtykuly = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.llWzorArtykul = new System.Windows.Forms.LinkLabel();
-            this.btArtukulImport = new System.Windows.Forms.Button();
+            this.btArtykulImport = new System.Windows.Forms.Button();
             this.btSciezkaImportArtykuly = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
             this.pageArtykul = new System.Windows.Forms.TabPage();
@@ -241,7 +241,7 @@ namespace SelroTro.ImportEksport
             this.btnImport = new System.Windows.Forms.Button();
             this.btnSource = new System.Windows.Forms.Button();
             this.label18 = new System.Windows.Forms.Label();
-            this.pageAtrybutyAtrykulowImport = new System.Windows.Forms.TabPage();
+            this.pageAtrybutyArtykulowImport = new System.Windows.Forms.TabPage();
             this.ucImportAttributes = new PBR.Articles.AttributesAndCategories.GUI.Controls.UcImportAttributes();
             this.pageDodatkoweNumery = new System.Windows.Forms.TabPage();
             this.groupBox23 = new System.Windows.Forms.GroupBox();
@@ -335,7 +335,7 @@ namespace SelroTro.ImportEksport
             this.groupBox21.SuspendLayout();
             this.panel24.SuspendLayout();
             this.panel25.SuspendLayout();
-            this.pageAtrybutyAtrykulowImport.SuspendLayout();
+            this.pageAtrybutyArtykulowImport.SuspendLayout();
             this.pageDodatkoweNumery.SuspendLayout();
             this.groupBox23.SuspendLayout();
             this.panel27.SuspendLayout();
@@ -1544,7 +1544,7 @@ namespace SelroTro.ImportEksport
             this.tbSciezkaImportArtykuly.TabIndex = 0;
             // panel1
             this.panel1.Controls.Add(this.llWzorArtykul);
-            this.panel1.Controls.Add(this.btArtukulImport);
+            this.panel1.Controls.Add(this.btArtykulImport);
             this.panel1.Controls.Add(this.btSciezkaImportArtykuly);
             this.panel1.Controls.Add(this.label7);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1562,14 +1562,14 @@ namespace SelroTro.ImportEksport
             this.llWzorArtykul.TabStop = true;
             this.llWzorArtykul.Text = "Plik wzorcowy";
             this.llWzorArtykul.Click += new System.EventHandler(this.btWzorArtykuly_Click);
-            // btArtukulImport
-            this.btArtukulImport.Location = new System.Drawing.Point(503, 20);
-            this.btArtukulImport.Name = "btArtukulImport";
-            this.btArtukulImport.Size = new System.Drawing.Size(75, 23);
-            this.btArtukulImport.TabIndex = 3;
-            this.btArtukulImport.Text = "Importuj";
-            this.btArtukulImport.UseVisualStyleBackColor = true;
-            this.btArtukulImport.Click += new System.EventHandler(this.btArtukulImport_Click);
+            // btArtykulImport
+            this.btArtykulImport.Location = new System.Drawing.Point(503, 20);
+            this.btArtykulImport.Name = "btArtykulImport";
+            this.btArtykulImport.Size = new System.Drawing.Size(75, 23);
+            this.btArtykulImport.TabIndex = 3;
+            this.btArtykulImport.Text = "Importuj";
+            this.btArtykulImport.UseVisualStyleBackColor = true;
+            this.btArtykulImport.Click += new System.EventHandler(this.btArtykulImport_Click);
             // btSciezkaImportArtykuly
             this.btSciezkaImportArtykuly.Location = new System.Drawing.Point(465, 20);
             this.btSciezkaImportArtykuly.Name = "btSciezkaImportArtykuly";
@@ -2243,7 +2243,7 @@ namespace SelroTro.ImportEksport
             this.tcImportExport.Controls.Add(this.pageArtykul);
             this.tcImportExport.Controls.Add(this.pageArtykulyImport);
             this.tcImportExport.Controls.Add(this.pageArtBaseLinker);
-            this.tcImportExport.Controls.Add(this.pageAtrybutyAtrykulowImport);
+            this.tcImportExport.Controls.Add(this.pageAtrybutyArtykulowImport);
             this.tcImportExport.Controls.Add(this.pageKontrahenciImport);
             this.tcImportExport.Controls.Add(this.pageGrRabImportEksport);
             this.tcImportExport.Controls.Add(this.pageMagazynImport);
@@ -2348,14 +2348,14 @@ namespace SelroTro.ImportEksport
             this.label18.Size = new System.Drawing.Size(163, 13);
             this.label18.TabIndex = 1;
             this.label18.Text = "Ścieżka do importowanego pliku:";
-            // pageAtrybutyAtrykulowImport
-            this.pageAtrybutyAtrykulowImport.Controls.Add(this.ucImportAttributes);
-            this.pageAtrybutyAtrykulowImport.Location = new System.Drawing.Point(4, 22);
-            this.pageAtrybutyAtrykulowImport.Name = "pageAtrybutyAtrykulowImport";
-            this.pageAtrybutyAtrykulowImport.Size = new System.Drawing.Size(940, 555);
-            this.pageAtrybutyAtrykulowImport.TabIndex = 12;
-            this.pageAtrybutyAtrykulowImport.Text = "Atrybuty(Artykuły) -Import";
-            this.pageAtrybutyAtrykulowImport.UseVisualStyleBackColor = true;
+            // pageAtrybutyArtykulowImport
+            this.pageAtrybutyArtykulowImport.Controls.Add(this.ucImportAttributes);
+            this.pageAtrybutyArtykulowImport.Location = new System.Drawing.Point(4, 22);
+            this.pageAtrybutyArtykulowImport.Name = "pageAtrybutyArtykulowImport";
+            this.pageAtrybutyArtykulowImport.Size = new System.Drawing.Size(940, 555);
+            this.pageAtrybutyArtykulowImport.TabIndex = 12;
+            this.pageAtrybutyArtykulowImport.Text = "Atrybuty(Artykuły) -Import";
+            this.pageAtrybutyArtykulowImport.UseVisualStyleBackColor = true;
             // ucImportAttributes
             this.ucImportAttributes.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucImportAttributes.Location = new System.Drawing.Point(0, 0);
@@ -2751,7 +2751,7 @@ namespace SelroTro.ImportEksport
             this.panel24.PerformLayout();
             this.panel25.ResumeLayout(false);
             this.panel25.PerformLayout();
-            this.pageAtrybutyAtrykulowImport.ResumeLayout(false);
+            this.pageAtrybutyArtykulowImport.ResumeLayout(false);
             this.pageDodatkoweNumery.ResumeLayout(false);
             this.groupBox23.ResumeLayout(false);
             this.panel27.ResumeLayout(false);

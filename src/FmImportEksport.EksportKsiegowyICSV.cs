@@ -168,7 +168,7 @@ namespace SelroTro.ImportEksport
         }
 
 
-        private void StworzListeWykulczenKolumn()
+        private void StworzListeWykluczenKolumn()
         {
             listaWykluczenKolumn = new Dictionary<string, List<string>>();
             List<string> ldlaKontr = new List<string>();

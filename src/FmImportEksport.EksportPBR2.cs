@@ -281,11 +281,11 @@ namespace SelroTro.ImportEksport
         private void SetTabsForArticles()
         {
             this.tbExportPBR2.TabPages.Clear();
-            SetPrifixesTab();
+            SetPrefixesTab();
             this.scExportPBR2.Panel1Collapsed = false;
         }
 
-        private void SetPrifixesTab()
+        private void SetPrefixesTab()
         {
             this.tbExportPBR2.TabPages.Add(this.tabPrefixes);
 
@@ -720,9 +720,9 @@ namespace SelroTro.ImportEksport
                 }
 
                 NotifyLbExportPBR2("Pobieranie danych atrybutów...", true);
-                var atributes = new ZWImportEksport().ReturnAttributesToExportPBR2();
+                var attributes = new ZWImportEksport().ReturnAttributesToExportPBR2();
 
-                if (atributes == null)
+                if (attributes == null)
                 {
                     NotifyLbExportPBR2("Wystąpił błąd podczas pobierania danych atrybutów.", true);
                     return;
@@ -730,17 +730,17 @@ namespace SelroTro.ImportEksport
 
                 NotifyLbExportPBR2("Zakończono pobieranie danych atrybutów...", true);
                 NotifyLbExportPBR2("Rozpoczęcie przetwarzania danych", true);
-                var atributesToExport = new AttributesToExport();
+                var attributesToExport = new AttributesToExport();
 
                 // The loop variable is named contrahent but holds an attribute row.
-                foreach (DataRow contrahent in atributes.Rows)
+                foreach (DataRow contrahent in attributes.Rows)
                 {
                     if (CzyPrzerwac(bwExportPBR2, e))
                     {
                         return;
                     }
 
-                    atributesToExport.AddAttributeToExport(contrahent);
+                    attributesToExport.AddAttributeToExport(contrahent);
                 }
 
                 NotifyLbExportPBR2("Zakończono przetwarzanie danych atrybutów.", true);
@@ -752,7 +752,7 @@ namespace SelroTro.ImportEksport
 
                 NotifyLbExportPBR2("Rozpoczęcie zapisywania danych do pliku...", true);
 
-                var exportString = JsonConvert.SerializeObject(atributesToExport);
+                var exportString = JsonConvert.SerializeObject(attributesToExport);
 
                 File.WriteAllText(_exportPBR2Path, exportString);
 

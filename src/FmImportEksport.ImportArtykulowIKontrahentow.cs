@@ -18,7 +18,7 @@ namespace SelroTro.ImportEksport
 
     public partial class FmImportEksport : FmModulBazowy
     {
-        private void btArtukulImport_Click(object sender, EventArgs e)
+        private void btArtykulImport_Click(object sender, EventArgs e)
         {
             if (this.tbSciezkaImportArtykuly.Text == "")
             {
@@ -289,9 +289,9 @@ namespace SelroTro.ImportEksport
 
                         // Barcodes are updated per batch from the same recs. This happens only
                         // when the update field list contains KOD_KRESKOWY.
-                        int indeksKodLakreskodowy = this.DajIndeksKoduKreskowego(polaUp);
+                        int indeksKoduKreskowego = this.DajIndeksKoduKreskowego(polaUp);
 
-                        if (indeksKodLakreskodowy != int.MinValue)
+                        if (indeksKoduKreskowego != int.MinValue)
                         {
                             string[] wynik = null;
 
@@ -305,7 +305,7 @@ namespace SelroTro.ImportEksport
 
                             this.PowiadomLbArtykuly("Trwa Aktualizacja kodów kreskowych paczki atykułów");
 
-                            wynik = ObiektyDanych.CLArtykul.AktualizujKodyKreskoweImport(recs, indeksKodLakreskodowy);
+                            wynik = ObiektyDanych.CLArtykul.AktualizujKodyKreskoweImport(recs, indeksKoduKreskowego);
 
                             if (wynik != null)
                             {
@@ -413,7 +413,7 @@ namespace SelroTro.ImportEksport
             return new CSVFormat(schema);
         }
 
-        private CSVFormat DajFormatArtybutowIKategorii()
+        private CSVFormat DajFormatAtrybutowIKategorii()
         {
             var schema = this.DajSchematXml("DefinicjaAtrybutyIKategorie.xml");
             return new CSVFormat(schema);

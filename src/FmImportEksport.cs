@@ -232,7 +232,7 @@ namespace SelroTro.ImportEksport
         private TextBox tbSciezkaImportArtykuly;
         private Panel panel1;
         private LinkLabel llWzorArtykul;
-        private Button btArtukulImport;
+        private Button btArtykulImport;
         private Button btSciezkaImportArtykuly;
         private Label label7;
         private TabPage pageArtykul;
@@ -321,7 +321,7 @@ namespace SelroTro.ImportEksport
         private Label label21;
         private Label label22;
         private CheckBox chbParagony;
-        private TabPage pageAtrybutyAtrykulowImport;
+        private TabPage pageAtrybutyArtykulowImport;
         private PBR.Articles.AttributesAndCategories.GUI.Controls.UcImportAttributes ucImportAttributes;
         private TabPage pageDodatkoweNumery;
         private Panel panel26;
@@ -464,7 +464,7 @@ namespace SelroTro.ImportEksport
         {
             this.KonstruktorModulu();
             this.InitializeComponent();
-            this.StworzListeWykulczenKolumn();
+            this.StworzListeWykluczenKolumn();
             // Without right ARI, full article import and overwriting of existing articles are both
             // disabled.
             if (!CLAkcja.SprawdzPrawo("ARI"))
@@ -540,7 +540,7 @@ namespace SelroTro.ImportEksport
         private void FmImportEksport_Load(object sender, EventArgs e)
         {
             this.WypelnijListeMagazynow();
-            this.IniializeExportSystems();
+            this.InitializeExportSystems();
             // The article import tab is hidden only when the user holds neither ARI nor ARA. Each
             // remaining tab needs its own single right.
             if (!CLAkcja.SprawdzPrawo("ARI") && !CLAkcja.SprawdzPrawo("ARA"))
@@ -568,13 +568,13 @@ namespace SelroTro.ImportEksport
             this.cbOptimaEksport_CheckedChanged(null, null);
             // The attribute and category import control receives its schema only after loading,
             // once the form and its child controls exist.
-            ucImportAttributes.SetImportSchema(DajFormatArtybutowIKategorii());
+            ucImportAttributes.SetImportSchema(DajFormatAtrybutowIKategorii());
         }
 
         /// <summary>
         /// Инициализирует дорпдаун с экспорт системами
         /// </summary>
-        private void IniializeExportSystems()
+        private void InitializeExportSystems()
         {
             cbSystem.DisplayMember = "Value";
             cbSystem.ValueMember = "Key";

@@ -12,7 +12,7 @@ namespace ImportEksport.Tests
 
         private static List<string> ImportArtykulow(FmImportEksport okno)
         {
-            return Kliknij(okno, "btArtukulImport", "lbArtykuly", "Koniec importu artykułów");
+            return Kliknij(okno, "btArtykulImport", "lbArtykuly", "Koniec importu artykułów");
         }
 
         [Fact]
