@@ -139,10 +139,7 @@ namespace SelroTro.ImportEksport
 
         private void importBT_Click(object sender, EventArgs e)
         {
-            CLEksportXpertis csExpornXpertis = new CLEksportXpertis();
-            List<string> bledy = null;
-
-            bledy = csExpornXpertis.Importuj(true, CLUzytkownik.Uzytkownik.NazwiskoImie);
+            List<string> bledy = new CLEksportXpertis().Importuj(true, CLUzytkownik.Uzytkownik.NazwiskoImie);
             if (bledy.Count > 0)
             {
                 if (bledy[0].IndexOf("BLOKADA") != -1)
@@ -195,34 +192,34 @@ namespace SelroTro.ImportEksport
             listaWykluczenKolumn.Add("Kontrahent", ldlaKontr);
 
 
-            List<string> ldl2 = new List<string>();
+            List<string> ldlaArt = new List<string>();
 
-            ldl2.Add("PREFIKS_INDEKS");
-            ldl2.Add("MID");
-            ldl2.Add("BANK_ZASTAWU");
-            ldl2.Add("TARYFA_CELNA");
-            ldl2.Add("ROTACJA");
-            ldl2.Add("CENA_WLASNA_CC");
-            ldl2.Add("DATA_MODYFIKACJI");
-            ldl2.Add("KOD_KRAJU");
-            ldl2.Add("RECORD_UPDATE");
-            ldl2.Add("MANAGER_UZYT_ID");
-            ldl2.Add("ELID");
-            ldl2.Add("GENID");
-            ldl2.Add("KOD_KRESKOWY");
-            ldl2.Add("ZNACZNIK_CEN_ZESTAWU");
-            ldl2.Add("ZWRACANY");
-            ldl2.Add("ART_ID_ORG");
-            ldl2.Add("MP_ORG");
+            ldlaArt.Add("PREFIKS_INDEKS");
+            ldlaArt.Add("MID");
+            ldlaArt.Add("BANK_ZASTAWU");
+            ldlaArt.Add("TARYFA_CELNA");
+            ldlaArt.Add("ROTACJA");
+            ldlaArt.Add("CENA_WLASNA_CC");
+            ldlaArt.Add("DATA_MODYFIKACJI");
+            ldlaArt.Add("KOD_KRAJU");
+            ldlaArt.Add("RECORD_UPDATE");
+            ldlaArt.Add("MANAGER_UZYT_ID");
+            ldlaArt.Add("ELID");
+            ldlaArt.Add("GENID");
+            ldlaArt.Add("KOD_KRESKOWY");
+            ldlaArt.Add("ZNACZNIK_CEN_ZESTAWU");
+            ldlaArt.Add("ZWRACANY");
+            ldlaArt.Add("ART_ID_ORG");
+            ldlaArt.Add("MP_ORG");
 
-            listaWykluczenKolumn.Add("Artykul", ldl2);
+            listaWykluczenKolumn.Add("Artykul", ldlaArt);
 
 
-            List<string> ldl = new List<string>();
-            ldl.Add("ART_ID");
-            ldl.Add("STAN_ZWROT");
-            ldl.Add("STAN_DOSTAWY");
-            listaWykluczenKolumn.Add("Magazyn", ldl);
+            List<string> ldlaMag = new List<string>();
+            ldlaMag.Add("ART_ID");
+            ldlaMag.Add("STAN_ZWROT");
+            ldlaMag.Add("STAN_DOSTAWY");
+            listaWykluczenKolumn.Add("Magazyn", ldlaMag);
 
         }
 
@@ -254,92 +251,92 @@ namespace SelroTro.ImportEksport
 
         private void btDodaj_Click(object sender, EventArgs e)
         {
-            ListView lvDest = null, lvSource=null;
+            ListView lvDostepne = null, lvWybrane=null;
             Button btSender = sender as Button;
             if (btSender == null) return;
             if (btSender.Tag.ToString() == "Kontrahent")
             {
-                lvDest = this.lvColDostKontr;lvSource=this.lvColWybraneKontr;
+                lvDostepne = this.lvColDostKontr;lvWybrane=this.lvColWybraneKontr;
             }
             if (btSender.Tag.ToString() == "Artykul")
             {
-                lvDest = this.lvColDostArt; lvSource = this.lvColWybraneArt;
+                lvDostepne = this.lvColDostArt; lvWybrane = this.lvColWybraneArt;
             }
             if (btSender.Tag.ToString() == "Magazyn")
             {
-                lvDest = this.lvColDostMag; lvSource = this.lvColWybraneMag;
+                lvDostepne = this.lvColDostMag; lvWybrane = this.lvColWybraneMag;
             }
-            foreach (ListViewItem lv in lvDest.SelectedItems)
+            foreach (ListViewItem lv in lvDostepne.SelectedItems)
             {
-                lvSource.Items.Add((ListViewItem)lv.Clone());
+                lvWybrane.Items.Add((ListViewItem)lv.Clone());
             }
         }
 
         private void btDodajWszystkie_Click(object sender, EventArgs e)
         {
-            ListView lvDest = null, lvSource = null;
+            ListView lvDostepne = null, lvWybrane = null;
             Button btSender = sender as Button;
             if (btSender == null) return;
             if (btSender.Tag.ToString() == "Kontrahent")
             {
-                lvDest = this.lvColDostKontr; lvSource = this.lvColWybraneKontr;
+                lvDostepne = this.lvColDostKontr; lvWybrane = this.lvColWybraneKontr;
             }
             if (btSender.Tag.ToString() == "Artykul")
             {
-                lvDest = this.lvColDostArt; lvSource = this.lvColWybraneArt;
+                lvDostepne = this.lvColDostArt; lvWybrane = this.lvColWybraneArt;
             }
             if (btSender.Tag.ToString() == "Magazyn")
             {
-                lvDest = this.lvColDostMag; lvSource = this.lvColWybraneMag;
+                lvDostepne = this.lvColDostMag; lvWybrane = this.lvColWybraneMag;
             }
-            foreach (ListViewItem lv in lvDest.Items)
+            foreach (ListViewItem lv in lvDostepne.Items)
             {
-                lvSource.Items.Add((ListViewItem)lv.Clone());
+                lvWybrane.Items.Add((ListViewItem)lv.Clone());
             }
         }
 
         private void btUsun_Click(object sender, EventArgs e)
         {
-            ListView lvSource = null;
+            ListView lvWybrane = null;
             Button btSender = sender as Button;
             if (btSender == null) return;
             if (btSender.Tag.ToString() == "Kontrahent")
             {
-                lvSource = this.lvColWybraneKontr;
+                lvWybrane = this.lvColWybraneKontr;
             }
             if (btSender.Tag.ToString() == "Artykul")
             {
-                lvSource = this.lvColWybraneArt;
+                lvWybrane = this.lvColWybraneArt;
             }
             if (btSender.Tag.ToString() == "Magazyn")
             {
-                lvSource = this.lvColWybraneMag;
+                lvWybrane = this.lvColWybraneMag;
             }
-            if (lvSource.SelectedItems.Count == 0) return;
-            foreach (ListViewItem lv in lvSource.SelectedItems)
+            if (lvWybrane.SelectedItems.Count == 0) return;
+            foreach (ListViewItem lv in lvWybrane.SelectedItems)
             {
-                lvSource.Items.Remove(lv);
+                lvWybrane.Items.Remove(lv);
             }
         }
 
         private void btUsunWszystkie_Click(object sender, EventArgs e)
         {
-            ListView lvSource = null;
+            ListView lvWybrane = null;
             Button btSender = sender as Button;
             if (btSender == null) return;
             if (btSender.Tag.ToString() == "Kontrahent")
             {
-                lvSource = this.lvColWybraneKontr;
+                lvWybrane = this.lvColWybraneKontr;
             }
             if (btSender.Tag.ToString() == "Artykul")
             {
-                lvSource = this.lvColWybraneArt;
+                lvWybrane = this.lvColWybraneArt;
             }
             if (btSender.Tag.ToString() == "Magazyn")
             {
-                lvSource = this.lvColWybraneMag;
+                lvWybrane = this.lvColWybraneMag;
             }
-            lvSource.Items.Clear();
+            lvWybrane.Items.Clear();
         }
 
         private void ZapiszCSV(string tabela, DataTable dtDane)
@@ -374,8 +371,7 @@ namespace SelroTro.ImportEksport
             string wiersz = "";
             if (co_eksport == "Artykul")
             {
-                CSVFormat csvf;
-                csvf = DajFormatArtykulu();
+                CSVFormat csvf = DajFormatArtykulu();
                 foreach (DataColumn dc in dtDane.Columns)
                     wiersz += csvf.PrzemapujPoleBazyNaEtykiete(dc.ColumnName) + ";";
             }
@@ -394,10 +390,7 @@ namespace SelroTro.ImportEksport
             for (int i = 0; i <= dr.ItemArray.Length - 1; i++)
             {
 
-                string wartosc = "";
-
-
-                wartosc = dr[i].ToString().Replace(";", " ").Replace("\n", " ").Replace("\r", "");
+                string wartosc = dr[i].ToString().Replace(";", " ").Replace("\n", " ").Replace("\r", "");
 
                 try
                 {
@@ -476,12 +469,12 @@ namespace SelroTro.ImportEksport
                 {
                     if (dr.Table.Columns[i].ColumnName == "NR_MAGAZYNU")
                     {
-                        wartosc = Magazyny.ZwrocMagazynyNazwa()[Convert.ToInt32(wartosc)]; ;
+                        wartosc = Magazyny.ZwrocMagazynyNazwa()[Convert.ToInt32(wartosc)];
                     }
                 }
                 catch
                 {
-                    wartosc = "błędny numer magazynu"; ;
+                    wartosc = "błędny numer magazynu";
                 }
                 wiersz += wartosc + ";";
             }
@@ -719,13 +712,13 @@ namespace SelroTro.ImportEksport
             try
             {
                 //Get the embedded stream
-                using (System.IO.Stream File = Assembly.GetExecutingAssembly()
+                using (Stream strumien = Assembly.GetExecutingAssembly()
                     .GetManifestResourceStream("SelroTro.ImportEksport." + nazwa))
                 {
                     //Load the stream into the XMLDocument
 
                     dokument = new XmlDocument();
-                    dokument.Load(File);
+                    dokument.Load(strumien);
                 }
             }
             catch
