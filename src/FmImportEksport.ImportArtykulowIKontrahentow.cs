@@ -183,12 +183,6 @@ namespace SelroTro.ImportEksport
 
                 this.PowiadomLbArtykuly("Sprawdzanie formatu danych.");
 
-                string[] wyniki;
-                List<string> recs;
-                List<string> oryg;
-                int prev;
-                string[] polaUp;
-                string[] polaTyp;
                 if (this.rbArtPelny.Checked)
                 {
                     if (format.SprawdzFormatCSV(this.tbSciezkaImportArtykuly.Text, 50, false, "Artykuly"))
@@ -197,9 +191,9 @@ namespace SelroTro.ImportEksport
                     }
                     else
                     {
-                        foreach (string tekst2 in format.ListaWynikowa)
+                        foreach (string komunikat in format.ListaWynikowa)
                         {
-                            this.PowiadomLbArtykuly(tekst2);
+                            this.PowiadomLbArtykuly(komunikat);
                         }
 
                         return;
@@ -213,9 +207,9 @@ namespace SelroTro.ImportEksport
                     }
                     else
                     {
-                        foreach (string tekst2 in format.ListaWynikowa)
+                        foreach (string komunikat in format.ListaWynikowa)
                         {
-                            this.PowiadomLbArtykuly(tekst2);
+                            this.PowiadomLbArtykuly(komunikat);
                         }
 
                         return;
@@ -228,15 +222,15 @@ namespace SelroTro.ImportEksport
                 }
 
                 this.PowiadomLbArtykuly("Początek importu artykułów.");
-                wyniki = new string[0];
-                recs = new List<string>();
-                oryg = new List<string>();
+                string[] wyniki = new string[0];
+                List<string> recs = new List<string>();
+                List<string> oryg = new List<string>();
                 // prev is the 1-based number of the first record in the current batch. It is used
                 // only in the error header and becomes i + 2 after each flush.
-                prev = 1;
+                int prev = 1;
                 int odrzucone = 0;
-                polaUp = format.ZwrocPolaDoAktualizacji();
-                polaTyp = format.ZwrocTypyPol();
+                string[] polaUp = format.ZwrocPolaDoAktualizacji();
+                string[] polaTyp = format.ZwrocTypyPol();
 
                 // Records go to the server in batches of this.paczka. A batch is flushed when it
                 // is full or when the last record is reached. For example, with paczka 100 and 250
@@ -262,11 +256,11 @@ namespace SelroTro.ImportEksport
 
                         if (wyniki.Length > 0)
                         {
-                            this.PowiadomLbArtykuly(string.Format("Wystąpiły błędy w paczce artykułów [{0}-{1}]:", prev.ToString(), (i + 1).ToString()));
-                            foreach (string tekst3 in wyniki)
+                            this.PowiadomLbArtykuly(string.Format("Wystąpiły błędy w paczce artykułów [{0}-{1}]:", prev, i + 1));
+                            foreach (string komunikat in wyniki)
                             {
-                                this.PowiadomLbArtykuly(tekst3);
-                                this.komunikatyDoEksportu.Add(tekst3);
+                                this.PowiadomLbArtykuly(komunikat);
+                                this.komunikatyDoEksportu.Add(komunikat);
                             }
                         }
 
@@ -285,7 +279,7 @@ namespace SelroTro.ImportEksport
                         // The count subtracts the errors of all batches so far from i + 1. For
                         // example, with 200 records processed and 3 errors in earlier batches, it
                         // shows 197/250.
-                        this.PowiadomLbArtykuly(string.Format("{0}: {1}/{2}", operacja, (i + 1 - odrzucone).ToString(), format.ListaRekordow.Count), true);
+                        this.PowiadomLbArtykuly(string.Format("{0}: {1}/{2}", operacja, i + 1 - odrzucone, format.ListaRekordow.Count), true);
 
                         // Barcodes are updated per batch from the same recs. This happens only
                         // when the update field list contains KOD_KRESKOWY.
@@ -300,18 +294,18 @@ namespace SelroTro.ImportEksport
                                 this.PowiadomLbArtykuly("Trwa Aktualizacja kodów kreskowych MP paczki atykułów");
                                 // In full mode there is an extra pass with int.MinValue as the
                                 // index before the pass that uses the barcode column.
-                                wynik = ObiektyDanych.CLArtykul.AktualizujKodyKreskoweImport(recs, int.MinValue);
+                                wynik = CLArtykul.AktualizujKodyKreskoweImport(recs, int.MinValue);
                             }
 
                             this.PowiadomLbArtykuly("Trwa Aktualizacja kodów kreskowych paczki atykułów");
 
-                            wynik = ObiektyDanych.CLArtykul.AktualizujKodyKreskoweImport(recs, indeksKoduKreskowego);
+                            wynik = CLArtykul.AktualizujKodyKreskoweImport(recs, indeksKoduKreskowego);
 
                             if (wynik != null)
                             {
-                                foreach (string tekst4 in wynik)
+                                foreach (string komunikat in wynik)
                                 {
-                                    this.PowiadomLbArtykuly(tekst4);
+                                    this.PowiadomLbArtykuly(komunikat);
                                 }
                             }
                         }
@@ -342,10 +336,10 @@ namespace SelroTro.ImportEksport
 
             // Duplicates are reported only when the loop runs to the end. Cancelling, failing
             // validation or an exception returns before this point.
-            foreach (string tekst2 in format.ListaZdublowanych)
+            foreach (string komunikat in format.ListaZdublowanych)
             {
-                this.PowiadomLbArtykuly(tekst2);
-                this.komunikatyDoEksportu.Add(tekst2);
+                this.PowiadomLbArtykuly(komunikat);
+                this.komunikatyDoEksportu.Add(komunikat);
             }
         }
 
@@ -397,26 +391,22 @@ namespace SelroTro.ImportEksport
 
         private CSVFormat DajFormatArtykulu()
         {
-            var schema = this.DajSchematXml("DefinicjaArtykul.xml");
-            return new CSVFormat(schema);
+            return new CSVFormat(this.DajSchematXml("DefinicjaArtykul.xml"));
         }
 
         private CSVFormat DajFormatKontrahenta()
         {
-            var schema = this.DajSchematXml("DefinicjaKontrahent.xml");
-            return new CSVFormat(schema);
+            return new CSVFormat(this.DajSchematXml("DefinicjaKontrahent.xml"));
         }
 
         private CSVFormat DajFormatArtykulBaseLinker()
         {
-            var schema = this.DajSchematXml("DefinicjaArtykulBaseLinker.xml");
-            return new CSVFormat(schema);
+            return new CSVFormat(this.DajSchematXml("DefinicjaArtykulBaseLinker.xml"));
         }
 
         private CSVFormat DajFormatAtrybutowIKategorii()
         {
-            var schema = this.DajSchematXml("DefinicjaAtrybutyIKategorie.xml");
-            return new CSVFormat(schema);
+            return new CSVFormat(this.DajSchematXml("DefinicjaAtrybutyIKategorie.xml"));
         }
 
         private void btPrzerwij_Click(object sender, EventArgs e)
@@ -588,11 +578,6 @@ namespace SelroTro.ImportEksport
 
                 this.PowiadomLbKontrahenci("Sprawdzanie formatu danych.");
 
-                string[] wyniki;
-                List<string> recs;
-                int prev;
-                string[] polaUp;
-                string[] polaTyp;
                 if (this.rbKontrPelny.Checked)
                 {
                     if (format.SprawdzFormatCSV(this.tbSciezkaImportKontrahenci.Text, 50, false, "Kontrahent"))
@@ -601,9 +586,9 @@ namespace SelroTro.ImportEksport
                     }
                     else
                     {
-                        foreach (string tekst2 in format.ListaWynikowa)
+                        foreach (string komunikat in format.ListaWynikowa)
                         {
-                            this.PowiadomLbKontrahenci(tekst2);
+                            this.PowiadomLbKontrahenci(komunikat);
                         }
 
                         return;
@@ -617,9 +602,9 @@ namespace SelroTro.ImportEksport
                     }
                     else
                     {
-                        foreach (string tekst2 in format.ListaWynikowa)
+                        foreach (string komunikat in format.ListaWynikowa)
                         {
-                            this.PowiadomLbKontrahenci(tekst2);
+                            this.PowiadomLbKontrahenci(komunikat);
                         }
 
                         return;
@@ -632,12 +617,12 @@ namespace SelroTro.ImportEksport
                 }
 
                 this.PowiadomLbKontrahenci("Początek importu kontrahentów.");
-                wyniki = new string[0];
-                recs = new List<string>();
-                prev = 1;
+                string[] wyniki = new string[0];
+                List<string> recs = new List<string>();
+                int prev = 1;
                 int odrzucone = 0;
-                polaUp = format.ZwrocPolaDoAktualizacji();
-                polaTyp = format.ZwrocTypyPol();
+                string[] polaUp = format.ZwrocPolaDoAktualizacji();
+                string[] polaTyp = format.ZwrocTypyPol();
                 for (int i = 0; i < format.ListaRekordow.Count; i++)
                 {
                     recs.Add(format.ListaRekordow[i]);
@@ -662,16 +647,16 @@ namespace SelroTro.ImportEksport
 
                         if (wyniki.Length > 0)
                         {
-                            this.PowiadomLbKontrahenci(string.Format("Wystąpiły błędy w paczce kontrahentów [{0}-{1}]:", prev.ToString(), (i + 1).ToString()));
-                            foreach (string tekst3 in wyniki)
+                            this.PowiadomLbKontrahenci(string.Format("Wystąpiły błędy w paczce kontrahentów [{0}-{1}]:", prev, i + 1));
+                            foreach (string komunikat in wyniki)
                             {
-                                this.PowiadomLbKontrahenci(tekst3);
+                                this.PowiadomLbKontrahenci(komunikat);
                             }
                         }
 
                         recs.Clear();
                         // The count subtracts the errors of all batches so far, as for articles.
-                        this.PowiadomLbKontrahenci(string.Format("Zaimportowanych {0}/{1} kontrahentów", (i + 1 - odrzucone).ToString(), format.ListaRekordow.Count), true);
+                        this.PowiadomLbKontrahenci(string.Format("Zaimportowanych {0}/{1} kontrahentów", i + 1 - odrzucone, format.ListaRekordow.Count), true);
                         prev = i + 2;
                     }
 
@@ -682,9 +667,9 @@ namespace SelroTro.ImportEksport
                 }
 
                 // Reached only when the loop was not cancelled and no exception occurred.
-                foreach (string tekst2 in format.ListaZdublowanych)
+                foreach (string komunikat in format.ListaZdublowanych)
                 {
-                    this.PowiadomLbKontrahenci(tekst2);
+                    this.PowiadomLbKontrahenci(komunikat);
                 }
             }
             catch (Exception exception)
@@ -765,8 +750,7 @@ namespace SelroTro.ImportEksport
                 return;
             }
 
-            var schema = this.DajSchematXml("DefinicjaGrupaRabatowa.xml");
-            CSVFormat format = new CSVFormat(schema);
+            CSVFormat format = new CSVFormat(this.DajSchematXml("DefinicjaGrupaRabatowa.xml"));
 
             if (format.SprawdzFormatCSV(this.tbSciezkaImportGrupyRabatowe.Text, 20, false, "GrupyRabatowe"))
             {
@@ -774,8 +758,7 @@ namespace SelroTro.ImportEksport
             }
             else
             {
-                List<string> lstLog = format.ListaWynikowa;
-                this.lbGrupyRabatowe.Items.AddRange(lstLog.ToArray());
+                this.lbGrupyRabatowe.Items.AddRange(format.ListaWynikowa.ToArray());
 
                 return;
             }
@@ -802,8 +785,7 @@ namespace SelroTro.ImportEksport
             string strFilename = this.DajSciezkeZapisu("PBImportGrupRabatowych.csv");
             if (strFilename != "")
             {
-                var schema = this.DajSchematXml("DefinicjaGrupaRabatowa.xml");
-                CSVFormat format = new CSVFormat(schema);
+                CSVFormat format = new CSVFormat(this.DajSchematXml("DefinicjaGrupaRabatowa.xml"));
                 // Only the header row is written to this template, not field descriptions as for
                 // articles and business partners.
                 using (CSVWriter sw = new CSVWriter("", strFilename))
@@ -944,9 +926,9 @@ namespace SelroTro.ImportEksport
                 }
                 else
                 {
-                    foreach (string tekst2 in format.ListaWynikowa)
+                    foreach (string komunikat in format.ListaWynikowa)
                     {
-                        this.PowiadomLbMagazyn(tekst2);
+                        this.PowiadomLbMagazyn(komunikat);
                     }
 
                     return;
@@ -979,12 +961,12 @@ namespace SelroTro.ImportEksport
                             // message. A single message is shown on its own.
                             if (wyniki.Length > 1)
                             {
-                                this.PowiadomLbMagazyn(string.Format("Wystąpiły błędy w paczce danych magazynowych artykułów [{0}-{1}]:", prev.ToString(), (i + 1).ToString()));
+                                this.PowiadomLbMagazyn(string.Format("Wystąpiły błędy w paczce danych magazynowych artykułów [{0}-{1}]:", prev, i + 1));
                             }
 
-                            foreach (string tekst2 in wyniki)
+                            foreach (string komunikat in wyniki)
                             {
-                                this.PowiadomLbMagazyn(tekst2);
+                                this.PowiadomLbMagazyn(komunikat);
                             }
                         }
 
@@ -992,7 +974,7 @@ namespace SelroTro.ImportEksport
                         // As with the other imports, the messages of all batches so far are
                         // subtracted from i + 1.
                         odrzucone += wyniki.Length;
-                        this.PowiadomLbMagazyn(string.Format("Zaimportowanych {0}/{1} danych magazynowych artykułów", (i + 1 - odrzucone).ToString(), format.ListaRekordow.Count), true);
+                        this.PowiadomLbMagazyn(string.Format("Zaimportowanych {0}/{1} danych magazynowych artykułów", i + 1 - odrzucone, format.ListaRekordow.Count), true);
                         prev = i + 2;
                     }
 
