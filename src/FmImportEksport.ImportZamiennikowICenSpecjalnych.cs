@@ -257,14 +257,14 @@ namespace SelroTro.ImportEksport
                         if (wynikImport.Length > 0)
                         {
                             if (wynikImport.Length > 1)
-                                PowiadomLbZamienniki(String.Format("Wystąpiły błędy w paczce zamienników [{0}-{1}]:", lp.ToString(), (i + 1).ToString()));
+                                PowiadomLbZamienniki(String.Format("Wystąpiły błędy w paczce zamienników [{0}-{1}]:", lp, i + 1));
                             foreach (string w in wynikImport)
                                 PowiadomLbZamienniki(w);
                         }
                         // The batch must be cleared after each send. Otherwise rows already sent
                         // would go out again with the next batch.
                         paczkaImport.Clear();
-                        PowiadomLbZamienniki(String.Format("Zaimportowanych {0}/{1} zamienników", (i + 1).ToString(), csvFormat.ListaRekordow.Count.ToString()), true);
+                        PowiadomLbZamienniki(String.Format("Zaimportowanych {0}/{1} zamienników", i + 1, csvFormat.ListaRekordow.Count), true);
                         lp = i + 2;
                     }
                     // Cancellation is checked only between records and between the validation
@@ -347,12 +347,12 @@ namespace SelroTro.ImportEksport
                         if (wynikImport.Length > 0)
                         {
                             if (wynikImport.Length > 1)
-                                PowiadomLbZamienniki(String.Format("Wystąpiły błędy w paczce zamienników [{0}-{1}]:", lp.ToString(), (i + 1).ToString()));
+                                PowiadomLbZamienniki(String.Format("Wystąpiły błędy w paczce zamienników [{0}-{1}]:", lp, i + 1));
                             foreach (string w in wynikImport)
                                 PowiadomLbZamienniki(w);
                         }
                         paczkaImport.Clear();
-                        PowiadomLbZamienniki(String.Format("Zaimportowanych {0}/{1} zamienników", (i + 1).ToString(), csvFormat.ListaRekordow.Count.ToString()), true);
+                        PowiadomLbZamienniki(String.Format("Zaimportowanych {0}/{1} zamienników", i + 1, csvFormat.ListaRekordow.Count), true);
                         lp = i + 2;
                     }
                     if (CzyPrzerwac(bwZamienniki, e))
@@ -683,12 +683,12 @@ namespace SelroTro.ImportEksport
                         if (wynikImport.Length > 0)
                         {
                             if (wynikImport.Length > 1)
-                                PowiadomLbCenySpec(String.Format("Wystąpiły błędy w paczce cen specjalnych [{0}-{1}]:", lp.ToString(), (i + 1).ToString()));
+                                PowiadomLbCenySpec(String.Format("Wystąpiły błędy w paczce cen specjalnych [{0}-{1}]:", lp, i + 1));
                             foreach (string w in wynikImport)
                                 PowiadomLbCenySpec(w);
                         }
                         paczkaImport.Clear();
-                        PowiadomLbCenySpec(String.Format("Zaimportowanych {0}/{1} cen specjalnych", (i + 1).ToString(), csvFormat.ListaRekordow.Count.ToString()), true);
+                        PowiadomLbCenySpec(String.Format("Zaimportowanych {0}/{1} cen specjalnych", i + 1, csvFormat.ListaRekordow.Count), true);
                         lp = i + 2;
                     }
                     if (CzyPrzerwac(bwCenySpec, e))
@@ -779,10 +779,7 @@ namespace SelroTro.ImportEksport
         private void btKontrahentCenySpec_Click(object sender, EventArgs e)
         {
             Zwrotnica.ZWKontrahent ZW_Kontr = new Zwrotnica.ZWKontrahent();
-            Kontrahenci.FmWyborKontr fmKontr = null;
-
-            if (fmKontr == null) 
-                fmKontr = new Kontrahenci.FmWyborKontr(0);
+            Kontrahenci.FmWyborKontr fmKontr = new Kontrahenci.FmWyborKontr(0);
             if (fmKontr.ShowDialog() == DialogResult.OK)
             {
                 ObiektyDanych.CLKontrahent kontr = fmKontr.ZwrocWybranegoKontrahenta();
@@ -802,11 +799,11 @@ namespace SelroTro.ImportEksport
                     string[] lista_filii = ZW_Kontr.ZwrocFilieKontrahentaFIKS(kontr.Kontr_id);
                     foreach (string filia in lista_filii)
                     {
-                        string[] filia2 = filia.Split('|');
-                        int f_id = int.Parse(filia2[0]);
+                        string[] pozycja = filia.Split('|');
+                        int f_id = int.Parse(pozycja[0]);
                         if (!listakontr_id.Contains(f_id))
                         {
-                            ListViewItem item = lvKontrahentCenySpec.Items.Add(filia2[1]);
+                            ListViewItem item = lvKontrahentCenySpec.Items.Add(pozycja[1]);
                             item.Tag = f_id;
                             listakontr_id.Add(f_id);
                         }
