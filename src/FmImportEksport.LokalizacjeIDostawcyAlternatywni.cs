@@ -25,11 +25,11 @@ namespace SelroTro.ImportEksport
 
             foreach (string info in dane.ZwrocDaneKontrahentaWgSkrotu(skroty))
             {
-                string[] dane1 = info.Split('|');
+                string[] pozycja = info.Split('|');
                 // Each entry is expected as "id|abbreviation". A non-numeric id throws a
                 // FormatException here.
-                int kontr_id = int.Parse(dane1[0]);
-                string skrot = dane1[1];
+                int kontr_id = int.Parse(pozycja[0]);
+                string skrot = pozycja[1];
                 // listakontr_id keeps contractors unique across repeated calls, so one added
                 // earlier, or as a branch, is not listed twice.
                 if (!listakontr_id.Contains(kontr_id))
@@ -43,14 +43,14 @@ namespace SelroTro.ImportEksport
                     // Branches are added only while chbFilie is checked at the time of adding.
                     // They are deduplicated against the same list.
                     string[] filie = daneDlaFirmy.ZwrocFilieKontrahentaFIKS(kontr_id);
-                    foreach (string dane2 in filie)
+                    foreach (string filia in filie)
                     {
-                        string[] dane3 = dane2.Split('|');
-                        int kontr_id1 = int.Parse(dane3[0]);
-                        if (!listakontr_id.Contains(kontr_id1))
+                        string[] pozycjaFilii = filia.Split('|');
+                        int f_id = int.Parse(pozycjaFilii[0]);
+                        if (!listakontr_id.Contains(f_id))
                         {
-                            lvKontrahentCenySpec.Items.Add(dane3[1]).Tag = kontr_id1;
-                            listakontr_id.Add(kontr_id1);
+                            lvKontrahentCenySpec.Items.Add(pozycjaFilii[1]).Tag = f_id;
+                            listakontr_id.Add(f_id);
                         }
                     }
                 }
@@ -227,9 +227,7 @@ namespace SelroTro.ImportEksport
 
         private int ZalozLokalizacje(string nazwa)
         {
-            var daneM = new ZWMagazyn();
-            int lok_id = daneM.ZapiszLokalizacje(nazwa, nr_magazynu_lok, true);
-            return lok_id;
+            return new ZWMagazyn().ZapiszLokalizacje(nazwa, nr_magazynu_lok, true);
         }
 
         private void LokalizacjeImport(object sender, DoWorkEventArgs e)
@@ -296,14 +294,14 @@ namespace SelroTro.ImportEksport
                             // A single result line is shown without the error header. Only two or
                             // more lines are reported as errors for the batch range.
                             if (wynik.Length > 1)
-                                PowiadomLbLokalizacje(String.Format("Wystąpiły błędy w paczce [{0}-{1}]:", paczka_lok_od.ToString(), (i + 1).ToString()));
+                                PowiadomLbLokalizacje(String.Format("Wystąpiły błędy w paczce [{0}-{1}]:", paczka_lok_od, i + 1));
                             foreach (string item in wynik)
                             {
                                 PowiadomLbLokalizacje(item);
                             }
                         }
                         paczka_lok.Clear();
-                        PowiadomLbLokalizacje(String.Format("Zaimportowanych {0}/{1} lokalizacji", (i + 1).ToString(), csvFormat.ListaRekordow.Count), true);
+                        PowiadomLbLokalizacje(String.Format("Zaimportowanych {0}/{1} lokalizacji", i + 1, csvFormat.ListaRekordow.Count), true);
                         // After i has been sent, the next batch starts at record i+2, 1-based.
                         // This value is only used as the lower bound in the error header.
                         paczka_lok_od = i + 2;
@@ -368,7 +366,7 @@ namespace SelroTro.ImportEksport
             WypelnijListeMagazynow();
         }
 
-        #region Import ustawien
+        #region Obsługa klawiatury
 
         private void FmImportEksport_KeyDown(object sender, KeyEventArgs e)
         {
@@ -491,14 +489,14 @@ namespace SelroTro.ImportEksport
                 ZWArtykul artykul = new ZWArtykul();
                 ZWOnlineSupplierDB onlineSupplierDB = new ZWOnlineSupplierDB();
                 Dictionary<int, List<ArtykulNumerDostawcyDto>> numeryDostawcow = new Dictionary<int, List<ArtykulNumerDostawcyDto>>();
-                var nrADostawca = new List<Tuple<int, int>>();
+                var numeryDoUsuniecia = new List<Tuple<int, int>>();
                 var listaIstniejacychNumerow = new List<Tuple<int, int>>();
 
 
                 PowiadomLbDostawcyAlternatywni(string.Format("Liczba wierszy {0}", csvFormat.ListaRekordow.Count));
                 for (int i = 0; i < csvFormat.ListaRekordow.Count; i++)
                 {
-                    string[] daneWiersza = csvFormat.ListaRekordow[i].Split('|').ToArray();
+                    string[] daneWiersza = csvFormat.ListaRekordow[i].Split('|');
                     // Rows that do not split into exactly four fields are passed over without a
                     // message; they still count toward the total in the final summary.
                     if (daneWiersza.Length == 4)
@@ -524,7 +522,7 @@ namespace SelroTro.ImportEksport
                                 {
                                     // A "#" number marks the article's numbers for this supplier
                                     // for removal instead of a new number.
-                                    nrADostawca.Add(new Tuple<int, int>(art_id, dostawcaAlternatywny.kontr_id));
+                                    numeryDoUsuniecia.Add(new Tuple<int, int>(art_id, dostawcaAlternatywny.kontr_id));
                                 }
                                 else
                                 {
@@ -569,7 +567,7 @@ namespace SelroTro.ImportEksport
                 int przetworzonoZestawowDanych = 0;
                 // Removals run before the saves, so a number both removed and given again in the
                 // same file ends up saved.
-                foreach (var item in nrADostawca)
+                foreach (var item in numeryDoUsuniecia)
                 {
                     przetworzonoZestawowDanych += artykul.UsunNumeryPowiazaneDostawcy(item.Item1, item.Item2);
                 }
@@ -662,8 +660,8 @@ namespace SelroTro.ImportEksport
             }
 
             AddTextResults("Rozpoczynam import artykułów.");
-            ZWArtykul myStuff = new ZWArtykul();
-            ZWIntegrations intgStuff = new ZWIntegrations();
+            ZWArtykul zwArtykul = new ZWArtykul();
+            ZWIntegrations zwIntegrations = new ZWIntegrations();
 
 
             // This import never checks for cancellation and has no try/catch, so an exception ends
@@ -673,19 +671,19 @@ namespace SelroTro.ImportEksport
                 string[] parameters = csvFormat.ListaRekordow[i].Split('|');
                 string prefix = parameters[0];
                 string indeks = parameters[1];
-                int art_id = myStuff.GetArticleId(prefix, indeks);
+                int art_id = zwArtykul.GetArticleId(prefix, indeks);
                 // A return of 0 means the article was not found; the alternative-suppliers import
                 // tests for -1 instead.
                 if (art_id != 0)
                 {
-                    ArticleBaseLinkerBase articleBaseLinker = new ArticleBaseLinkerBase(art_id); //import
-                    int resultNumberOfAddedRows = intgStuff.InsertOrUpdateArticle_BaseLinkerCommand(articleBaseLinker, false);//import
+                    ArticleBaseLinkerBase articleBaseLinker = new ArticleBaseLinkerBase(art_id);
+                    int resultNumberOfAddedRows = zwIntegrations.InsertOrUpdateArticle_BaseLinkerCommand(articleBaseLinker, false);
                     string resultString = prefix + "-" + indeks + " -> OK.";
                     // Zero rows written is reported as "already in the base" only if the article
                     // can be read back, and as a save failure otherwise.
                     if (resultNumberOfAddedRows == 0)
                     {
-                        resultString = intgStuff.GetSingleArticle_BaseLinkerCommand(art_id) != null ?
+                        resultString = zwIntegrations.GetSingleArticle_BaseLinkerCommand(art_id) != null ?
                                 prefix + "-" + indeks + " -> Artykuł znajduje się już w bazie." :
                                 prefix + "-" + indeks + " -> Nie udało się zapisać artykułu.";
                     }
