@@ -98,7 +98,7 @@ namespace SelroTro.ImportEksport
                     // index, number) are used. Rows with any other field count are skipped with no
                     // message, but they still count in the progress line and in the file total
                     // shown at the end.
-                    string[] rekord = format.ListaRekordow[i].Split('|').ToArray();
+                    string[] rekord = format.ListaRekordow[i].Split('|');
                     if (rekord.Length == 3)
                     {
                         string prefix = rekord[0];
@@ -250,8 +250,7 @@ namespace SelroTro.ImportEksport
             FolderBrowserDialog fbdPath = new FolderBrowserDialog();
             if (fbdPath.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                string titemp = fbdPath.SelectedPath;
-                this.rtbExportPBR2Path.Text = titemp;
+                this.rtbExportPBR2Path.Text = fbdPath.SelectedPath;
             }
         }
 
@@ -663,15 +662,14 @@ namespace SelroTro.ImportEksport
                 NotifyLbExportPBR2("Rozpoczęcie przetwarzania danych", true);
                 var categoriesToExport = new CategoriesToExport();
 
-                // The loop variable is named contrahent but holds a category row.
-                foreach (DataRow contrahent in categories.Rows)
+                foreach (DataRow category in categories.Rows)
                 {
                     if (CzyPrzerwac(bwExportPBR2, e))
                     {
                         return;
                     }
 
-                    categoriesToExport.AddCategoryToExport(contrahent);
+                    categoriesToExport.AddCategoryToExport(category);
                 }
 
                 NotifyLbExportPBR2("Zakończono przetwarzanie danych kategorii.", true);
@@ -732,15 +730,14 @@ namespace SelroTro.ImportEksport
                 NotifyLbExportPBR2("Rozpoczęcie przetwarzania danych", true);
                 var attributesToExport = new AttributesToExport();
 
-                // The loop variable is named contrahent but holds an attribute row.
-                foreach (DataRow contrahent in attributes.Rows)
+                foreach (DataRow attribute in attributes.Rows)
                 {
                     if (CzyPrzerwac(bwExportPBR2, e))
                     {
                         return;
                     }
 
-                    attributesToExport.AddAttributeToExport(contrahent);
+                    attributesToExport.AddAttributeToExport(attribute);
                 }
 
                 NotifyLbExportPBR2("Zakończono przetwarzanie danych atrybutów.", true);
