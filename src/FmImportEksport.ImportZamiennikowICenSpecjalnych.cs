@@ -216,9 +216,7 @@ namespace SelroTro.ImportEksport
                     return;
 
                 PowiadomLbZamienniki("Sprawdzanie formatu danych.");
-                // The record list is filled by this check. ZwrocPolaDoAktualizacji and
-                // ZwrocTypyPol are called only after it succeeds, and the loop reads ListaRekordow
-                // from it.
+                // The record list is filled by this check, and the loop reads ListaRekordow from it.
                 if (csvFormat.SprawdzFormatCSV(tbSciezkaImportZamienniki.Text, 20, false, "Zamienniki"))
                     PowiadomLbZamienniki("Format danych, w pliku, jest poprawny.");
                 else
@@ -236,8 +234,6 @@ namespace SelroTro.ImportEksport
                 string[] wynikImport = new string[] { };
                 List<string> paczkaImport = new List<string>();
                 int lp = 1;
-                csvFormat.ZwrocPolaDoAktualizacji();
-                csvFormat.ZwrocTypyPol();
 
                 // Records go to the server in batches of up to paczka rows. A batch is sent when
                 // it fills or at the last record, so the final batch may be smaller. With paczka =
@@ -334,8 +330,6 @@ namespace SelroTro.ImportEksport
                 string[] wynikImport = new string[] { };
                 List<string> paczkaImport = new List<string>();
                 int lp = 1;
-                csvFormat.ZwrocPolaDoAktualizacji();
-                csvFormat.ZwrocTypyPol();
 
                 for (int i = 0; i < csvFormat.ListaRekordow.Count; i++)
                 {
@@ -667,8 +661,6 @@ namespace SelroTro.ImportEksport
                 string[] wynikImport = new string[] { };
                 List<string> paczkaImport = new List<string>();
                 int lp = 1;
-                csvFormat.ZwrocPolaDoAktualizacji();
-                csvFormat.ZwrocTypyPol();
 
                 for (int i = 0; i < csvFormat.ListaRekordow.Count; i++)
                 {

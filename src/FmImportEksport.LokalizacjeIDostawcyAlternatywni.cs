@@ -277,8 +277,6 @@ namespace SelroTro.ImportEksport
                 string[] wynik = new string[0];
                 List<string> paczka_lok = new List<string>();
                 int paczka_lok_od = 1;
-                csvFormat.ZwrocPolaDoAktualizacji();
-                csvFormat.ZwrocTypyPol();
 
                 // Records are sent in batches of paczka. A batch also closes on the last record,
                 // so a short tail is still imported. For example, 250 records with paczka 100 give
@@ -482,9 +480,6 @@ namespace SelroTro.ImportEksport
                     return;
 
                 PowiadomLbDostawcyAlternatywni("Początek importu danych dostawców alternatywnych.");
-
-                csvFormat.ZwrocPolaDoAktualizacji();
-                csvFormat.ZwrocTypyPol();
 
                 ZWArtykul artykul = new ZWArtykul();
                 ZWOnlineSupplierDB onlineSupplierDB = new ZWOnlineSupplierDB();
